@@ -1,0 +1,969 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Windows.Forms;
+using System.IO;
+
+namespace TouitsuProg
+{
+    public partial class Main : BaseForm
+    {
+        #region コントロールのイベント
+
+        /// <summary>
+        /// Loads the chosen saved CSV. InputListView gets the display columns and ReadListView gets
+        /// each raw line at the same index. GyoAddButton_Click depends on that index match to find
+        /// the raw line for a checked row.
+        /// </summary>
+        private void ChikusekiHyojiButton_Click(object sender, EventArgs e)
+        {
+            StreamReader sr;
+            ListView lvi;
+            ListView lvo;
+            string sLine;
+            string[] sData;
+            string[] sWork=new string[2];
+            ListViewItem lvic;
+            
+            if (ChikusekiTextBox.Text.Equals(""))
+            {
+                MessageBox.Show("蓄積データを指定してください。");
+                return;
+            }
+
+            if ( File.Exists(ChikusekiTextBox.Text) == false )
+            {
+                MessageBox.Show("蓄積データ名が誤っています。");
+                return;
+            }
+
+            if (HeaderRadioButton.Checked)
+            {
+                sr = new StreamReader(ChikusekiTextBox.Text, System.Text.Encoding.Default);
+                // 得意先データ行の場合の処理
+                lvi = InputListView;
+                lvo = ReadListView;
+                setheadheaderS(lvi);
+                setsaveheader(lvo);
+                lvi.CheckBoxes = true;
+                lvo.CheckBoxes = true;
+                // Skip header
+                sLine = sr.ReadLine();
+                // The first line is a title row and is dropped. Reading stops at end of file or at
+                // the first empty line, so rows after a blank line are never read.
+                sLine = sr.ReadLine();
+
+                while (!String.IsNullOrEmpty(sLine))
+                {
+                    sData = sLine.Split(',');
+                    // Header rows are added only when fields 3 and 4 differ from those of the last
+                    // row added. Only runs of the same pair next to each other are merged, and the
+                    // same pair appearing later in the file is added again. The first row always
+                    // passes, since sWork starts as nulls.
+                    if ((sData[3].ToString() != sWork[0]) || (sData[4].ToString() != sWork[1]))
+                    {
+                        sWork[0] = sData[3].ToString();
+                        sWork[1] = sData[4].ToString();
+
+                        // Any line with fewer than 35 fields throws IndexOutOfRangeException here.
+                        // The reader is then left unclosed.
+                        lvic = lvi.Items.Add(sData[3].ToString());
+                        lvic.SubItems.Add(sData[4].ToString());
+                        lvic.SubItems.Add(sData[5].ToString());
+                        lvic.SubItems.Add(sData[6].ToString());
+                        lvic.SubItems.Add(sData[7].ToString());
+                        lvic.SubItems.Add(sData[9].ToString());
+                        lvic.SubItems.Add(sData[10].ToString());
+                        lvic.SubItems.Add(sData[11].ToString());
+                        lvic.SubItems.Add(sData[18].ToString());
+                        lvic.SubItems.Add(sData[19].ToString());
+                        lvic.SubItems.Add(sData[20].ToString());
+                        lvic.SubItems.Add(sData[21].ToString());
+                        lvic.SubItems.Add(sData[22].ToString());
+                        lvic.SubItems.Add(sData[23].ToString());
+                        lvic.SubItems.Add(sData[24].ToString());
+                        lvic.SubItems.Add(sData[25].ToString());
+                        lvic.SubItems.Add(sData[26].ToString());
+                        lvic.SubItems.Add(sData[27].ToString());
+                        lvic.SubItems.Add(sData[34].ToString());
+                        // ReadListView gets a line only when InputListView gets a row, which keeps
+                        // their indexes the same.
+                        lvo.Items.Add(sLine);
+                    }
+                    sLine = sr.ReadLine();
+                }
+                sr.Close();
+            }
+            else
+            {
+                sr = new StreamReader(ChikusekiTextBox.Text, System.Text.Encoding.Default);
+                // 商品データ行の場合の処理
+                lvi = InputListView;
+                lvo = ReadListView;
+                setmeisaiheaderS(lvi);
+                setsaveheader(lvo);
+                lvi.CheckBoxes = true;
+                lvo.CheckBoxes = true;
+                sLine = sr.ReadLine();
+                sLine = sr.ReadLine();
+
+                while (!String.IsNullOrEmpty(sLine))
+                {
+                    sData = sLine.Split(',');
+
+                    // Each detail line needs at least 53 fields. There is no length check here,
+                    // unlike MeisaiAutoRadioButton_CheckedChanged.
+                    lvic = lvi.Items.Add(sData[40].ToString());
+                    lvic.SubItems.Add(sData[41].ToString());
+                    lvic.SubItems.Add(sData[42].ToString());
+                    lvic.SubItems.Add(sData[43].ToString());
+                    lvic.SubItems.Add(sData[44].ToString());
+                    lvic.SubItems.Add(sData[45].ToString());
+                    lvic.SubItems.Add(sData[46].ToString());
+                    lvic.SubItems.Add(sData[47].ToString());
+                    lvic.SubItems.Add(sData[48].ToString());
+                    lvic.SubItems.Add(sData[49].ToString());
+                    lvic.SubItems.Add(sData[50].ToString());
+                    lvic.SubItems.Add(sData[51].ToString());
+                    lvic.SubItems.Add(sData[52].ToString());
+                    lvo.Items.Add(sLine);
+                    sLine = sr.ReadLine();
+                }
+                sr.Close();
+            }
+
+        }
+
+        /// <summary>
+        /// Copies the checked rows of InputListView into OutputListView. If no output row is
+        /// checked, they are appended at the end. Otherwise they are inserted one after another
+        /// below the first checked output row.
+        /// </summary>
+        private void GyoAddButton_Click(object sender, EventArgs e)
+        {
+            int i;
+            ListView lvi;
+            ListView lvo;
+            ListView lvs;
+            ListView lvr;
+            ListViewItem lvic;
+            int iadd = 0;
+            int sindx;
+            bool sindxq=false;
+            int j;
+            int k;
+
+            lvi = InputListView;
+            lvo = OutputListView;
+            lvs = SaveListView;
+            lvr = ReadListView;
+
+            if ( lvi.Items.Count == 0 )
+            {
+                MessageBox.Show("蓄積データを読み込んでください。");
+                return;
+            }
+
+            if ( lvi.CheckedItems.Count == 0 )
+            {
+                MessageBox.Show("追加選択する行にチェックを入れてください。");
+                return;
+            }
+            
+            // The choice between appending and inserting is made once, before the loop. Inserted
+            // rows uncheck every output row, so checking again inside the loop would change the
+            // choice after the first row.
+            if (lvo.CheckedItems.Count == 0)
+            {
+                sindxq = false;
+            }
+            else
+            {
+                sindxq = true;
+            }
+
+            if (HeaderRadioButton.Checked)
+            {
+                for (j = 0; j < lvi.CheckedItems.Count; j++)
+                {
+                    // The columns are set only while the output is empty, so the first added row
+                    // fixes the layout.
+                    if (lvo.Items.Count == 0)
+                    {
+                        setheadheader(lvo);
+                        setsaveheader(lvs);
+                        lvo.CheckBoxes = true;
+                        lvs.CheckBoxes = true;
+                    }
+                    if ( sindxq == false )
+                    {
+                        // The first cell is left empty, which makes the view columns one position
+                        // to the right of InputListView. Column 0 maps to field 8 in
+                        // MirrorsvItems. Only this path adds the raw read line to SaveListView,
+                        // and it does so without calling MirrorsvItems.
+                        lvic = lvo.Items.Add("");
+                        for (i = 0; i < 19; i++)
+                        {
+                            lvic.SubItems.Add(lvi.CheckedItems[j].SubItems[i]);
+                        }
+                        sindx = lvi.CheckedItems[j].Index;
+                        lvs.Items.Add(lvr.Items[sindx].SubItems[0].Text);
+
+                    }
+                    else
+                    {
+                        // The first row goes after the checked row. Each later row goes below the
+                        // one just placed, so the picked rows keep their order. For example, with
+                        // output row 2 checked, three rows land at 3, 4 and 5.
+                        if (j == 0) iadd = lvo.CheckedItems[0].Index;
+                        else iadd++;
+                        // A blank row is added at the end, then every row below iadd moves down
+                        // one place by copying text. This frees index iadd+1 for the new row.
+                        lvic = lvo.Items.Add("");
+                        for (i = 1; i < 19 + 1; i++)
+                        {
+                            lvic.SubItems.Add("");
+                        }
+                        for (k = lvo.Items.Count - 1; k > iadd; k--)
+                        {
+                            for (i = 0; i < 19 + 1 ; i++)
+                            {
+                                lvo.Items[k].SubItems[i].Text = lvo.Items[k - 1].SubItems[i].Text;
+                            }
+                        }
+                        lvo.Items[iadd + 1].SubItems[0].Text = "";
+                        for (i = 0; i < 19; i++)
+                        {
+                            lvo.Items[iadd + 1].SubItems[i + 1].Text = lvi.CheckedItems[j].SubItems[i].Text;
+                        }
+                        for (i = 0; i < lvo.Items.Count; i++)
+                        {
+                            lvo.Items[i].Checked = false;
+                        }
+                        // The insert path keeps SaveListView only by rebuilding it from the view.
+                        // Lines on the list from earlier are rebuilt too and lose any fields that
+                        // are not shown.
+                        MirrorsvItems();
+                    }
+                }
+            }
+            else
+            {
+                for (j = 0; j < lvi.CheckedItems.Count; j++)
+                {
+                    if (lvo.Items.Count == 0)
+                    {
+                        // Clear also drops the column headers. It runs only when there are no
+                        // items, so the layout starts fresh.
+                        lvo.Clear();
+                        setmeisaiheader(lvo);
+                        setsaveheader(lvs);
+                        lvo.CheckBoxes = true;
+                        lvs.CheckBoxes = true;
+                    }
+                    if (sindxq == false)
+                    {
+                        lvic = lvo.Items.Add("");
+                        // Detail rows carry 13 columns plus the empty first cell, which is 14 in
+                        // all. That matches the count set by setmeisaiheader and read by
+                        // MirrorsvItems.
+                        for (i = 0; i < 13; i++)
+                        {
+                            lvic.SubItems.Add(lvi.CheckedItems[j].SubItems[i]);
+                        }
+                        sindx = lvi.CheckedItems[j].Index;
+                        lvs.Items.Add(lvr.Items[sindx].SubItems[0].Text);
+
+                    }
+                    else
+                    {
+                        if (j == 0) iadd = lvo.CheckedItems[0].Index;
+                        else iadd++;
+                        lvic = lvo.Items.Add("");
+                        for (i = 1; i < 13 + 1; i++)
+                        {
+                            lvic.SubItems.Add("");
+                        }
+                        for (k = lvo.Items.Count - 1; k > iadd; k--)
+                        {
+                            for (i = 0; i < 13 + 1; i++)
+                            {
+                                lvo.Items[k].SubItems[i].Text = lvo.Items[k - 1].SubItems[i].Text;
+                            }
+                        }
+                        lvo.Items[iadd + 1].SubItems[0].Text = "";
+                        for (i = 0; i < 13; i++)
+                        {
+                            lvo.Items[iadd + 1].SubItems[i + 1].Text = lvi.CheckedItems[j].SubItems[i].Text;
+                        }
+                        for (i = 0; i < lvo.Items.Count; i++)
+                        {
+                            lvo.Items[i].Checked = false;
+                        }
+                        MirrorsvItems();
+                    }
+
+                }
+            }
+
+            // The input checks are cleared so that the same rows are not added twice by accident.
+            for (i = 0; i < lvi.Items.Count; i++)
+            {
+                lvi.Items[i].Checked = false;
+            }
+
+            if (!sindxq)
+            {
+                MessageBox.Show("最終行に追加しました。");
+            }
+            else
+            {
+                MessageBox.Show("指定行の次に追加しました。");
+            }
+        }
+
+        /// <summary>
+        /// Removes from the end of the checked rows so that earlier indexes stay valid. The row at
+        /// the same index is removed from SaveListView as well. This needs both lists to hold the
+        /// same number of rows in the same order.
+        /// </summary>
+        private void GyoDeleteButton_Click(object sender, EventArgs e)
+        {
+            ListView lvo;
+            ListView lvs;
+            int sindx;
+
+            lvo = OutputListView;
+            lvs = SaveListView;
+
+            if (lvo.CheckedItems.Count == 0)
+            {
+                MessageBox.Show("削除する行にチェックを入れてください。");
+                return;
+            }
+
+            while (0 < lvo.CheckedItems.Count)
+            {
+                sindx = lvo.CheckedItems[lvo.CheckedItems.Count-1].Index;
+                lvo.CheckedItems[lvo.CheckedItems.Count - 1].Remove();
+                lvs.Items[sindx].Remove();
+            }
+        }
+
+        /// <summary>
+        /// Writes the list file. The header or detail file is picked from the radio buttons, and
+        /// the file is replaced whole. The saved lines are written under the title row taken from
+        /// head.
+        /// </summary>
+        private void TorokuButton_Click(object sender, EventArgs e)
+        {
+            StreamWriter sw = null;
+            
+            DialogResult result;
+
+            if (OutputListView.Items.Count == 0)
+            {
+                MessageBox.Show("書き出すデータがありません。");
+                return;
+            }
+
+            result = MessageBox.Show("選択データ一覧を登録します。よろしいですか？",
+               "登録確認画面",
+                MessageBoxButtons.OKCancel,
+                MessageBoxIcon.Question);
+
+            if (result == DialogResult.Cancel)
+            {
+                MessageBox.Show("登録をキャンセルしました");
+                return;
+            }
+
+            // Editing the list turns off the automatic list build at startup and saves that to the
+            // settings file. Otherwise the written list would be rebuilt over at the next start.
+            if (!MasterNoRadioButton.Checked)
+            {
+                MessageBox.Show("一覧編集を有効にするために「設定」画面の「起動時自動マスター生成」を「しない」にします。よろしいですね。");
+                MasterNoRadioButton.Checked = true;
+                updateInifile();
+            }
+
+            if (HeaderRadioButton.Checked || HeaderAutoRadioButton.Checked)
+            {
+                // A header auto selection is written to the header file. Every other choice,
+                // including detail auto, goes to the detail file.
+                sw = new StreamWriter(dataDir + "\\" + HEADER_ICHIRAN_FILE, false, System.Text.Encoding.Default);
+            }
+            else
+            {
+                sw = new StreamWriter(dataDir + "\\" + MEISAI_ICHIRAN_FILE, false, System.Text.Encoding.Default);
+            }
+
+            sw.WriteLine(head);
+            for (int j = 0; j < SaveListView.Items.Count; j++)
+            {
+                // SaveListView is written, not the view. Edits reach the file only through
+                // MirrorsvItems.
+                sw.WriteLine(SaveListView.Items[j].SubItems[0].Text);
+            }
+            sw.Close();
+                       
+            MessageBox.Show("登録しました。プログラムを再起動してください。");
+
+        }
+
+        /// <summary>
+        /// Shows the saved header list file, if there is one, for editing. It runs only on the
+        /// change to checked. dispHeaderData fills the view, and the raw lines are reloaded beside
+        /// it so that the two lists keep the same rows.
+        /// </summary>
+        private void HeaderRadioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            ListView lvo;
+            ListView lvs;
+            StreamReader sr;
+            string sLine;
+            
+            if (HeaderRadioButton.Checked)
+            {
+                OutputListView.Top = OutViewTopPosition;
+                OutputListView.Height = OutViewHeight;
+                InputPanel.Visible = true;
+
+                if (!File.Exists(dataDir + "\\" + HEADER_ICHIRAN_FILE)) return;
+
+                lvo = OutputListView;
+                lvs = SaveListView;
+                setsaveheader(lvs);
+                lvs.CheckBoxes = true;
+                dispHeaderData(lvo, dataDir + "\\" + HEADER_ICHIRAN_FILE, "");
+                lvo.CheckBoxes = true;
+                sr = new StreamReader(dataDir + "\\" + HEADER_ICHIRAN_FILE, System.Text.Encoding.Default);
+                sLine = sr.ReadLine();
+                sLine = sr.ReadLine();
+                // This skips the title line and stops at the first empty line, like the view
+                // loader must. Otherwise the view and SaveListView would be out of step.
+                while (!String.IsNullOrEmpty(sLine))
+                {
+                    lvs.Items.Add(sLine);
+                    sLine = sr.ReadLine();
+                }
+                sr.Close();
+            }
+        }
+
+        /// <summary>
+        /// Loads the detail list file for editing. Column 0 here is field 8, unlike the read in
+        /// ChikusekiHyojiButton_Click, because this file was written by MirrorsvItems.
+        /// </summary>
+        private void MeisaiRadioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            const int BAITAI = 8;
+            StreamReader sr;
+            ListView lvi;
+            ListView lvs;
+            string sLine;
+            string[] sData;
+            ListViewItem lvic;
+            
+            if (MeisaiRadioButton.Checked)
+            {
+                InputPanel.Visible = true;
+                OutputListView.Top = OutViewTopPosition;
+                OutputListView.Height = OutViewHeight;
+
+                if (!File.Exists(dataDir + "\\" + MEISAI_ICHIRAN_FILE)) return;
+
+                sr = new StreamReader(dataDir + "\\" + MEISAI_ICHIRAN_FILE, System.Text.Encoding.Default);
+                // 商品データ行の場合の処理
+                lvi = OutputListView;
+                lvs = SaveListView;
+                InputListView.Clear();
+                ChikusekiTextBox.Text = "";
+                setmeisaiheader(lvi);
+                setsaveheader(lvs);
+                lvi.CheckBoxes = true;
+                lvs.CheckBoxes = true;
+                // Skip header
+                sLine = sr.ReadLine();
+                sLine = sr.ReadLine();
+
+                while (!String.IsNullOrEmpty(sLine))
+                {
+                    sData = sLine.Split(',');
+
+                    lvic = lvi.Items.Add(sData[BAITAI].ToString());
+                    lvic.SubItems.Add(sData[40].ToString());
+                    lvic.SubItems.Add(sData[41].ToString());
+                    lvic.SubItems.Add(sData[42].ToString());
+                    lvic.SubItems.Add(sData[43].ToString());
+                    lvic.SubItems.Add(sData[44].ToString());
+                    lvic.SubItems.Add(sData[45].ToString());
+                    lvic.SubItems.Add(sData[46].ToString());
+                    lvic.SubItems.Add(sData[47].ToString());
+                    lvic.SubItems.Add(sData[48].ToString());
+                    lvic.SubItems.Add(sData[49].ToString());
+                    lvic.SubItems.Add(sData[50].ToString());
+                    lvic.SubItems.Add(sData[51].ToString());
+                    lvic.SubItems.Add(sData[52].ToString());
+                    lvs.Items.Add(sLine);
+                    sLine = sr.ReadLine();
+                }
+                sr.Close();
+            }
+        }
+
+        /// <summary>
+        /// Entering the list edit tab clears the read area and checks the header button. If it was
+        /// already checked, CheckedChanged does not fire and the list is not reloaded.
+        /// </summary>
+        private void NyuryokuTabControl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (NyuryokuTabControl.SelectedTab.Text.Equals("選択一覧編集"))
+            {
+                InputListView.Clear();
+                ChikusekiTextBox.Text = "";
+                HeaderRadioButton.Checked = true;
+            }
+
+            if (NyuryokuTabControl.SelectedTab.Text.Equals("データ入力"))
+            {
+                DataPanel.Visible = true;
+            }
+            else
+            {
+                DataPanel.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Builds the header list from every saved CSV in dataDir that was written within the last
+        /// kikan months. The file name must contain the marker text and a .CSV or .csv extension.
+        /// Rows already present by the key columns are skipped through checkSamedataExist.
+        /// </summary>
+        private void HeaderAutoRadioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            ListView lvo;
+            ListView lvs;
+            string[] files;
+            string filename;
+            DateTime dlastrun;
+            DateTime dnow;
+            int imon;
+            DateTime dMonBefore;
+            StreamReader sr;
+            string sLine;
+            string[] sData;
+            ListViewItem lvic;
+
+            if (HeaderAutoRadioButton.Checked)
+            {
+                InputPanel.Visible = false;
+                OutputListView.Top = InViewTopPosition;
+                OutputListView.Height = OutViewHeight + InViewHeight;
+                lvo = OutputListView;
+                lvs = SaveListView;
+                setheadheader(lvo);
+                setsaveheader(lvs);
+                lvo.CheckBoxes = true;
+                lvs.CheckBoxes = true;
+                files = Directory.GetFiles(dataDir);
+                
+                for (int i = 0; i < files.Length; i++)
+                {
+                    filename = files[i];
+                    dlastrun = File.GetLastWriteTime(filename);
+                    dnow = DateTime.Now;
+                    // kikan must be an integer. Otherwise int.Parse throws here, once for each
+                    // file, before anything is read. For example, with kikan "3" files written
+                    // more than three months before now are skipped.
+                    imon = int.Parse( kikan );
+                    dMonBefore = dnow.AddMonths(-imon);
+                    if (dlastrun < dMonBefore)
+                    {
+                        continue;
+                    }
+                    // This is a case-sensitive substring test. Mixed case such as ".Csv" is
+                    // missing, and ".csv" anywhere in the path passes.
+                    if ((filename.Contains("蓄積")) &&
+                       ((filename.Contains(".CSV"))||(filename.Contains(".csv"))))
+                    {
+                        sr = new StreamReader(filename, System.Text.Encoding.Default);
+                        sLine = sr.ReadLine();
+                        sLine = sr.ReadLine();
+
+                        while (!String.IsNullOrEmpty(sLine))
+                        {
+                            // The columns or fields given are compared with those of the rows
+                            // already listed. The row is added only when true is returned, so true
+                            // means no matching row.
+                            if (checkSamedataExist(lvo, sLine, 0, 3, 4, 6,
+                                                          10, 11))
+                            {
+                                sData = sLine.Split(',');
+                                // Unlike the manual load, the first cell holds field 3 and not an
+                                // empty cell. The same row therefore lies one column to the left
+                                // of rows added by GyoAddButton_Click.
+                                lvic = lvo.Items.Add(sData[3].ToString());
+                                lvic.SubItems.Add(sData[4].ToString());
+                                lvic.SubItems.Add(sData[5].ToString());
+                                lvic.SubItems.Add(sData[6].ToString());
+                                lvic.SubItems.Add(sData[7].ToString());
+                                lvic.SubItems.Add(sData[9].ToString());
+                                lvic.SubItems.Add(sData[10].ToString());
+                                lvic.SubItems.Add(sData[11].ToString());
+                                lvic.SubItems.Add(sData[18].ToString());
+                                lvic.SubItems.Add(sData[19].ToString());
+                                lvic.SubItems.Add(sData[20].ToString());
+                                lvic.SubItems.Add(sData[21].ToString());
+                                lvic.SubItems.Add(sData[22].ToString());
+                                lvic.SubItems.Add(sData[23].ToString());
+                                lvic.SubItems.Add(sData[24].ToString());
+                                lvic.SubItems.Add(sData[25].ToString());
+                                lvic.SubItems.Add(sData[26].ToString());
+                                lvic.SubItems.Add(sData[27].ToString());
+                                lvic.SubItems.Add(sData[34].ToString());
+
+                                lvs.Items.Add(sLine);
+                            }
+                            sLine = sr.ReadLine();
+                        }
+                        sr.Close();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// This works like the header auto build, for detail rows.
+        /// </summary>
+        private void MeisaiAutoRadioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            ListView lvo;
+            ListView lvs;
+            string[] files;
+            string filename;
+            DateTime dlastrun;
+            DateTime dnow;
+            int imon;
+            DateTime dMonBefore;
+            StreamReader sr;
+            string sLine;
+            string[] sData;
+            ListViewItem lvic;
+
+            if (MeisaiAutoRadioButton.Checked)
+            {
+                InputPanel.Visible = false;
+                OutputListView.Top = InViewTopPosition;
+                OutputListView.Height = OutViewHeight + InViewHeight;
+                lvo = OutputListView;
+                lvs = SaveListView;
+
+                setmeisaiheader(lvo);
+                setsaveheader(lvs);
+                lvo.CheckBoxes = true;
+                lvs.CheckBoxes = true;
+                files = Directory.GetFiles(dataDir);
+
+                for (int i = 0; i < files.Length; i++)
+                {
+                    filename = files[i];
+                    dlastrun = File.GetLastWriteTime(filename);
+                    dnow = DateTime.Now;
+                    imon = int.Parse(kikan);
+                    dMonBefore = dnow.AddMonths(-imon);
+                    if (dlastrun < dMonBefore)
+                    {
+                        continue;
+                    }
+                    if ((filename.Contains("蓄積")) &&
+                       ((filename.Contains(".CSV")) || (filename.Contains(".csv"))))
+                    {
+                        sr = new StreamReader(filename, System.Text.Encoding.Default);
+                        sLine = sr.ReadLine();
+                        sLine = sr.ReadLine();
+
+                        while (!String.IsNullOrEmpty(sLine))
+                        {
+                            sData = sLine.Split(',');
+
+                            // Lines with under 50 fields are skipped. Fields up to 52 are still
+                            // read below, so a line with 50 to 52 fields throws.
+                            if (sData.Length < 50)
+                            {
+                                sLine = sr.ReadLine();
+                                continue;
+                            }
+
+                            if (checkSamedataExist(lvo, sLine, 0, 40, 41, 2,
+                                                          42, 43))
+                            {
+                                lvic = lvo.Items.Add(sData[40].ToString());
+                                lvic.SubItems.Add(sData[41].ToString());
+                                lvic.SubItems.Add(sData[42].ToString());
+                                lvic.SubItems.Add(sData[43].ToString());
+                                lvic.SubItems.Add(sData[44].ToString());
+                                lvic.SubItems.Add(sData[45].ToString());
+                                lvic.SubItems.Add(sData[46].ToString());
+                                lvic.SubItems.Add(sData[47].ToString());
+                                lvic.SubItems.Add(sData[48].ToString());
+                                lvic.SubItems.Add(sData[49].ToString());
+                                lvic.SubItems.Add(sData[50].ToString());
+                                lvic.SubItems.Add(sData[51].ToString());
+                                lvic.SubItems.Add(sData[52].ToString());
+
+                                lvs.Items.Add(sLine);
+                            }
+                            sLine = sr.ReadLine();
+                        }
+                        sr.Close();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Removes every output row after confirmation. The row at the same index goes from
+        /// SaveListView too, which needs as many save rows as view rows.
+        /// </summary>
+        private void ZenSakujoButton_Click(object sender, EventArgs e)
+        {
+            ListView lvo, lvs;
+            DialogResult result;
+            int sindx;
+
+            result = MessageBox.Show("全行削除します。よろしいですか？",
+               "削除確認画面",
+                MessageBoxButtons.OKCancel,
+                MessageBoxIcon.Question);
+
+            if (result == DialogResult.Cancel)
+            {
+                MessageBox.Show("全行削除をキャンセルしました");
+                return;
+            }
+
+            lvs = SaveListView;
+            lvo = OutputListView;
+            while (0 < lvo.Items.Count)
+            {
+                sindx = lvo.Items[lvo.Items.Count - 1].Index;
+                lvo.Items[lvo.Items.Count - 1].Remove();
+                lvs.Items[sindx].Remove();
+            }
+
+        }
+
+        /// <summary>
+        /// Rebuilds SaveListView from OutputListView so that the two lists stay in step, row for
+        /// row. Each saved line is CHIKUSEKIDATAGYO comma-joined fields. Only the columns shown in
+        /// the view are filled, and every other field is left empty. Fields of the read line that
+        /// are not shown are therefore lost for every row once this runs.
+        /// </summary>
+        public void MirrorsvItems()
+        {
+            ListView lvo;
+            ListView lvs;
+            string[] ssline = new string[60];
+            string sSindx = "";
+            string comma = "";
+            ListViewItem lvic;
+
+            lvo = OutputListView;
+            lvs = SaveListView;
+            
+            lvs.Clear();
+
+            for (int i = 0; i < lvo.Items.Count; i++)
+            {
+                ssline = new string[CHIKUSEKIDATAGYO];
+                sSindx = "";
+                comma = "";
+
+                // The layout follows HeaderRadioButton alone. When the header auto button is
+                // checked instead, edited rows are written with the detail layout.
+                if ( HeaderRadioButton.Checked )
+                {
+                    // Column 0 of the view goes to field 8 and is not taken from the header read.
+                    // In the header layout, view columns 1 to 19 go back to the same fields they
+                    // were read from: 3 to 7, 9 to 11, 18 to 27 and 34.
+                    ssline[8] = lvo.Items[i].SubItems[0].Text;
+                    ssline[3] = lvo.Items[i].SubItems[1].Text;
+                    ssline[4] = lvo.Items[i].SubItems[2].Text;
+                    ssline[5] = lvo.Items[i].SubItems[3].Text;
+                    ssline[6] = lvo.Items[i].SubItems[4].Text;
+                    ssline[7] = lvo.Items[i].SubItems[5].Text;
+                    ssline[9] = lvo.Items[i].SubItems[6].Text;
+                    ssline[10] = lvo.Items[i].SubItems[7].Text;
+                    ssline[11] = lvo.Items[i].SubItems[8].Text;
+                    ssline[18] = lvo.Items[i].SubItems[9].Text;
+                    ssline[19] = lvo.Items[i].SubItems[10].Text;
+                    ssline[20] = lvo.Items[i].SubItems[11].Text;
+                    ssline[21] = lvo.Items[i].SubItems[12].Text;
+                    ssline[22] = lvo.Items[i].SubItems[13].Text;
+                    ssline[23] = lvo.Items[i].SubItems[14].Text;
+                    ssline[24] = lvo.Items[i].SubItems[15].Text;
+                    ssline[25] = lvo.Items[i].SubItems[16].Text;
+                    ssline[26] = lvo.Items[i].SubItems[17].Text;
+                    ssline[27] = lvo.Items[i].SubItems[18].Text;
+                    ssline[34] = lvo.Items[i].SubItems[19].Text;
+                }
+                else
+                {
+                    // Only columns 0 to 5, 10 and 12 are kept here. Columns 6 to 9, 11 and 13 are
+                    // dropped from the saved line.
+                    ssline[8] = lvo.Items[i].SubItems[0].Text;
+                    ssline[40] = lvo.Items[i].SubItems[1].Text;
+                    ssline[41] = lvo.Items[i].SubItems[2].Text;
+                    ssline[42] = lvo.Items[i].SubItems[3].Text;
+                    ssline[43] = lvo.Items[i].SubItems[4].Text;
+                    ssline[44] = lvo.Items[i].SubItems[5].Text;
+                    ssline[49] = lvo.Items[i].SubItems[10].Text;
+                    ssline[51] = lvo.Items[i].SubItems[12].Text;
+                }
+
+                comma = "";
+                
+                // With CHIKUSEKIDATAGYO fields the line holds CHIKUSEKIDATAGYO-1 commas. Unset
+                // fields are null and join as empty text, so a row of 60 fields with only field 8
+                // set reads ",,,,,,,,X,,,...".
+                for (int j = 0; j < CHIKUSEKIDATAGYO; j++)
+                {
+                    sSindx += comma + ssline[j];
+                    comma = ",";
+                }
+
+                lvic = lvs.Items.Add(sSindx);
+
+            }
+        }
+
+        /// <summary>
+        /// Edits only the first checked row in a dialog, then rebuilds SaveListView. Any other
+        /// checked rows are ignored and then unchecked.
+        /// </summary>
+        private void GyoHenshuButton_Click(object sender, EventArgs e)
+        {
+            W6001Tokuisaki tokuform;
+            W6002Shohin shoform;
+
+            ListView lvo;
+            ListView lvs;
+            int sindx;
+            int i;
+            
+            // A header auto selection is also edited with the header dialog.
+            if (HeaderRadioButton.Checked || HeaderAutoRadioButton.Checked)
+            {
+                tokuform = new W6001Tokuisaki();
+
+                lvo = OutputListView;
+                lvs = SaveListView;
+
+                if (lvo.CheckedItems.Count == 0)
+                {
+                    MessageBox.Show("編集する行にチェックを入れてください。");
+                    return;
+                }
+
+                tokuform.GroupKubunTextBox.Text = lvo.CheckedItems[0].SubItems[0].Text;
+                tokuform.ShameiTextBox.Text = lvo.CheckedItems[0].SubItems[1].Text;
+                tokuform.TenmeiTextBox.Text = lvo.CheckedItems[0].SubItems[2].Text;
+                tokuform.ShaMiseCodeTextBox.Text = lvo.CheckedItems[0].SubItems[3].Text;
+                tokuform.BunruiTextBox.Text = lvo.CheckedItems[0].SubItems[4].Text;
+                tokuform.DenpyoKubunTextBox.Text = lvo.CheckedItems[0].SubItems[5].Text;
+                tokuform.TorihikisakiCodeTextBox.Text = lvo.CheckedItems[0].SubItems[6].Text;
+                tokuform.TorihikisakiMei1TextBox.Text = lvo.CheckedItems[0].SubItems[7].Text;
+                tokuform.TorihikisakiMei2TextBox.Text = lvo.CheckedItems[0].SubItems[8].Text;
+                tokuform.BinTextBox.Text = lvo.CheckedItems[0].SubItems[9].Text;
+
+                if (tokuform.ShowDialog() == DialogResult.OK)
+                {
+                    sindx = lvo.CheckedItems[0].Index;
+                    lvo.CheckedItems[0].SubItems[0].Text = tokuform.GroupKubunTextBox.Text;
+                    lvo.CheckedItems[0].SubItems[1].Text = tokuform.ShameiTextBox.Text;
+                    lvo.CheckedItems[0].SubItems[2].Text = tokuform.TenmeiTextBox.Text;
+                    lvo.CheckedItems[0].SubItems[3].Text = tokuform.ShaMiseCodeTextBox.Text;
+                    lvo.CheckedItems[0].SubItems[4].Text = tokuform.BunruiTextBox.Text;
+                    lvo.CheckedItems[0].SubItems[5].Text = tokuform.DenpyoKubunTextBox.Text;
+                    lvo.CheckedItems[0].SubItems[6].Text = tokuform.TorihikisakiCodeTextBox.Text;
+                    lvo.CheckedItems[0].SubItems[7].Text = tokuform.TorihikisakiMei1TextBox.Text;
+                    lvo.CheckedItems[0].SubItems[8].Text = tokuform.TorihikisakiMei2TextBox.Text;
+                    lvo.CheckedItems[0].SubItems[9].Text = tokuform.BinTextBox.Text;
+                    // Columns 10 to 19 are blanked after editing. Their fields are lost from the
+                    // saved line for this row.
+                    for (i = 0; i < 10; i++)
+                    {
+                        lvo.CheckedItems[0].SubItems[10+i].Text = "";
+                    }
+
+                    for (i = 0; i < lvo.Items.Count; i++)
+                    {
+                        lvo.Items[i].Checked = false;
+                    }
+
+                    MirrorsvItems();
+
+                    MessageBox.Show("更新しました。");
+                }
+                
+            }
+            else
+            {
+                shoform = new W6002Shohin();
+
+                lvo = OutputListView;
+                lvs = SaveListView;
+
+                if (lvo.CheckedItems.Count == 0)
+                {
+                    MessageBox.Show("編集する行にチェックを入れてください。");
+                    return;
+                }
+
+                shoform.GroupKubunTextBox.Text = lvo.CheckedItems[0].SubItems[0].Text;
+                shoform.ShohinNameTextBox.Text = lvo.CheckedItems[0].SubItems[1].Text;
+                shoform.ShohinCodeTextBox.Text = lvo.CheckedItems[0].SubItems[2].Text;
+                shoform.IrisuTextBox.Text = lvo.CheckedItems[0].SubItems[3].Text;
+                shoform.CaseTextBox.Text = lvo.CheckedItems[0].SubItems[4].Text;
+                shoform.TaniTextBox.Text = lvo.CheckedItems[0].SubItems[5].Text;
+                shoform.HikiaiTextBox.Text = lvo.CheckedItems[0].SubItems[8].Text;
+                shoform.KubunTextBox.Text = lvo.CheckedItems[0].SubItems[9].Text;
+                shoform.GentankaTextBox.Text = lvo.CheckedItems[0].SubItems[10].Text;
+                shoform.UritankaTextBox.Text = lvo.CheckedItems[0].SubItems[12].Text;
+
+                if (shoform.ShowDialog() == DialogResult.OK)
+                {
+                    lvo.CheckedItems[0].SubItems[0].Text = shoform.GroupKubunTextBox.Text;
+                    lvo.CheckedItems[0].SubItems[1].Text = shoform.ShohinNameTextBox.Text;
+                    lvo.CheckedItems[0].SubItems[2].Text = shoform.ShohinCodeTextBox.Text;
+                    lvo.CheckedItems[0].SubItems[3].Text = shoform.IrisuTextBox.Text;
+                    lvo.CheckedItems[0].SubItems[4].Text = shoform.CaseTextBox.Text;
+                    lvo.CheckedItems[0].SubItems[5].Text = shoform.TaniTextBox.Text;
+                    lvo.CheckedItems[0].SubItems[8].Text = shoform.HikiaiTextBox.Text;
+                    lvo.CheckedItems[0].SubItems[9].Text = shoform.KubunTextBox.Text;
+                    lvo.CheckedItems[0].SubItems[10].Text = shoform.GentankaTextBox.Text;
+                    lvo.CheckedItems[0].SubItems[12].Text = shoform.UritankaTextBox.Text;
+                    // The columns without a dialog field are blanked here. They are also not saved
+                    // by MirrorsvItems.
+                    lvo.CheckedItems[0].SubItems[6].Text = "";
+                    lvo.CheckedItems[0].SubItems[7].Text = "";
+                    lvo.CheckedItems[0].SubItems[11].Text = "";
+                    lvo.CheckedItems[0].SubItems[13].Text = "";
+
+                    for (i = 0; i < lvo.Items.Count; i++)
+                    {
+                        lvo.Items[i].Checked = false;
+                    }
+
+                    MirrorsvItems();
+
+                    MessageBox.Show("更新しました。");
+                }
+
+            }
+        }
+
+        #endregion
+    }
+}
