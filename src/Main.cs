@@ -47,7 +47,7 @@ namespace TouitsuProg
 
             // The record array must be sized after arraylines is set, because its length depends
             // on it.
-            this.screenrecords = new screenrecord[arraylines];
+            screenrecords = new screenrecord[arraylines];
 			curDir = System.IO.Directory.GetCurrentDirectory();
 			//ini file を読む
 			readIniFile();
