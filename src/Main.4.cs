@@ -374,8 +374,9 @@ namespace TouitsuProg
 
         private void MoveToNextButton_Click(object sender, EventArgs e)
         {
-            // intCurrentArrayNo reaching arraypages means no slot is left for another slip.
-            if (intCurrentArrayNo == arraypages)
+            // intCurrentArrayNo reaching the last page's first row means no slot is left for
+            // another slip.
+            if (intCurrentArrayNo == (arraypages - 1) * ShohinGyo)
             {
                 MessageBox.Show("伝票枚数の限界です。これ以上の伝票は扱えません。", "");
             }

@@ -596,14 +596,14 @@ namespace TouitsuProg
                             // The columns or fields given are compared with those of the rows
                             // already listed. The row is added only when true is returned, so true
                             // means no matching row.
-                            if (checkSamedataExist(lvo, sLine, 0, 3, 4, 6,
+                            if (checkSamedataExist(lvo, sLine, 1, 3, 4, 7,
                                                           10, 11))
                             {
                                 sData = sLine.Split(',');
-                                // Unlike the manual load, the first cell holds field 3 and not an
-                                // empty cell. The same row therefore lies one column to the left
-                                // of rows added by GyoAddButton_Click.
-                                lvic = lvo.Items.Add(sData[3].ToString());
+                                // As in GyoAddButton_Click, the first cell is left empty, so the
+                                // fields line up under the columns of setheadheader.
+                                lvic = lvo.Items.Add("");
+                                lvic.SubItems.Add(sData[3].ToString());
                                 lvic.SubItems.Add(sData[4].ToString());
                                 lvic.SubItems.Add(sData[5].ToString());
                                 lvic.SubItems.Add(sData[6].ToString());
@@ -695,10 +695,11 @@ namespace TouitsuProg
                                 continue;
                             }
 
-                            if (checkSamedataExist(lvo, sLine, 0, 40, 41, 2,
+                            if (checkSamedataExist(lvo, sLine, 1, 40, 41, 3,
                                                           42, 43))
                             {
-                                lvic = lvo.Items.Add(sData[40].ToString());
+                                lvic = lvo.Items.Add("");
+                                lvic.SubItems.Add(sData[40].ToString());
                                 lvic.SubItems.Add(sData[41].ToString());
                                 lvic.SubItems.Add(sData[42].ToString());
                                 lvic.SubItems.Add(sData[43].ToString());
@@ -780,9 +781,8 @@ namespace TouitsuProg
                 sSindx = "";
                 comma = "";
 
-                // The layout follows HeaderRadioButton alone. When the header auto button is
-                // checked instead, edited rows are written with the detail layout.
-                if ( HeaderRadioButton.Checked )
+                // The header layout serves both header modes, as in the row edit handlers.
+                if ( HeaderRadioButton.Checked || HeaderAutoRadioButton.Checked )
                 {
                     // Column 0 of the view goes to field 8 and is not taken from the header read.
                     // In the header layout, view columns 1 to 19 go back to the same fields they

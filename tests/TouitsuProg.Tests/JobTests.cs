@@ -63,7 +63,7 @@ namespace TouitsuProg.Tests
                 Assert.Equal(new[] { BaseForm.CONST_HEAD, Slips.Customer("A社", "本店", "取引A"), Slips.Product("茶", "111", "50", "80") }, header);
                 string[] meisai = Slips.Read(Path.Combine(dir, "userdata", "MEISAI.CSV"));
                 Assert.Equal(3, meisai.Length);
-                Assert.Equal("茶", Gui.Get<ListView>(m, "OutputListView").Items[1].Text);
+                Assert.Equal("茶", Gui.Get<ListView>(m, "OutputListView").Items[1].SubItems[1].Text);
             });
         }
 
@@ -359,7 +359,7 @@ namespace TouitsuProg.Tests
             });
         }
 
-        static string Archive(string dir)
+        internal static string Archive(string dir)
         {
             string file = Path.Combine(dir, "userdata", "蓄積202601.csv");
             Slips.Write(file, BaseForm.CONST_HEAD, Slips.Customer("A社", "本店", "取引A"), Slips.Customer("A社", "本店", "取引A"),
@@ -541,9 +541,10 @@ namespace TouitsuProg.Tests
                 Assert.Equal(new[] { "見本りんごジュース1L", "見本緑茶500ml", "見本クッキー" }, output.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
                 Gui.Get<RadioButton>(m, "HeaderAutoRadioButton").Checked = true;
                 Assert.False(Gui.Get<Panel>(m, "InputPanel").Visible);
-                Assert.Equal(new[] { "A社", "B社", "社" }, output.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal(new[] { "A社", "B社", "社" }, output.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
                 Gui.Get<RadioButton>(m, "MeisaiAutoRadioButton").Checked = true;
-                Assert.Equal(new[] { "商品", "茶" }, output.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal(new[] { "商品", "茶" }, output.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                Assert.Equal("80", output.Items[1].SubItems[12].Text);
             });
         }
 

@@ -178,5 +178,42 @@ namespace TouitsuProg.Tests
                 Assert.Equal("HEADER,統一伝票,連続紙,PDF,A4", Slips.Read(Path.Combine(dir, "renzoku.fmt"))[0]);
             });
         }
+            [Fact]
+        public void AutoListRowsEditInTheHeaderLayout()
+        {
+            string dir = Gui.Scratch();
+            JobTests.Archive(dir);
+            Gui.Session((m, a) =>
+            {
+                Gui.Tab(m, "選択一覧編集");
+                Gui.Get<RadioButton>(m, "HeaderAutoRadioButton").Checked = true;
+                ListView output = Gui.Get<ListView>(m, "OutputListView");
+                output.Items[1].Checked = true;
+                a.Reply((Action<Form>)(f =>
+                {
+                    ((W6001Tokuisaki)f).TenmeiTextBox.Text = "新店";
+                    ((Button)f.AcceptButton).PerformClick();
+                }));
+                Gui.Click(m, "GyoHenshuButton");
+                Assert.Equal(new[] { "更新しました。" }, a.Messages);
+                string[] saved = Gui.Get<ListView>(m, "SaveListView").Items[1].Text.Split(',');
+                Assert.Equal(new[] { "B社", "新店", "取引B" }, new[] { saved[3], saved[4], saved[10] });
+            });
+        }
+
+        [Fact]
+        public void PagesGoOnPastTwentySlips()
+        {
+            string dir = Gui.Scratch();
+            string file = Path.Combine(dir, "userdata", "many.csv");
+            Slips.Write(file, new[] { BaseForm.CONST_HEAD }.Concat(Enumerable.Range(1, 22).Select(i => Slips.Line(0, i.ToString(), 3, "社" + i, 40, "品"))).ToArray());
+            Gui.Session((m, a) =>
+            {
+                for (int i = 0; i < 21; i++) Gui.Click(m, "MoveToNextButton");
+                Assert.Empty(a.Messages);
+                Assert.Equal("22", Slips.Text(m, "PageNumberTextBox"));
+                Assert.Equal("社22", Slips.Text(m, "ShameiTextBox"));
+            }, "1", "1", file);
+        }
     }
 }
