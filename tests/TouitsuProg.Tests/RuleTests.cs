@@ -215,5 +215,19 @@ namespace TouitsuProg.Tests
                 Assert.Equal("社22", Slips.Text(m, "ShameiTextBox"));
             }, "1", "1", file);
         }
+            [Fact]
+        public void PrintFailureShowsTheEnginesReasonAndArchivesNothing()
+        {
+            string dir = Gui.Scratch(d => File.Delete(Path.Combine(d, "tanpyo.fmt")));
+            Gui.Session((m, a) =>
+            {
+                Gui.Get<RadioButton>(m, "TanpyoRadioButton").Checked = true;
+                Slips.Row(m, 0, "りんご", "1", "100", "");
+                Gui.Click(m, "PrintButton");
+                Assert.StartsWith("書式ファイルが存在しません。", a.Messages.Single());
+                Assert.False(File.Exists(Path.Combine(dir, "userdata", "蓄積" + Slips.Month + ".csv")));
+                Assert.False(File.Exists(Path.Combine(dir, "伝票印刷.csv")));
+            });
+        }
     }
 }
