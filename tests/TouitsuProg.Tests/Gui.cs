@@ -129,11 +129,6 @@ namespace TouitsuProg.Tests
             catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
         }
 
-        public static object Field(object target, string field)
-        {
-            return target.GetType().GetField(field, Any).GetValue(target);
-        }
-
         public static void SetField(object target, string field, object value)
         {
             target.GetType().GetField(field, Any).SetValue(target, value);
