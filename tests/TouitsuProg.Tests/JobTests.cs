@@ -684,5 +684,19 @@ namespace TouitsuProg.Tests
                 Assert.Equal("00000", Ini(dir, "format1"));
             });
         }
+
+        [Fact]
+        public void Job27_HomePageStartsTheBrowserWithTheVendorAddress()
+        {
+            string dir = Gui.Scratch(d => File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "iexplore.exe"), Path.Combine(d, "iexplore.exe")));
+            Gui.Session((m, a) =>
+            {
+                Gui.Tab(m, "製品チェック");
+                Gui.Click(m, "STIHomeButton");
+                string log = Path.Combine(dir, "iexplore.log");
+                for (int i = 0; i < 40 && !File.Exists(log); i++) System.Threading.Thread.Sleep(50);
+                Assert.Equal(new[] { "http://www.vendor.example" }, File.ReadAllLines(log));
+            });
+        }
     }
 }
