@@ -546,6 +546,7 @@ namespace TouitsuProg
             {
                 tb.Text = wf.SelectionDateString;
             }
+            wf.Dispose();
         }
 
         //--------------------------------------

@@ -89,9 +89,9 @@ namespace TouitsuProg
                     // blanked slip number, so the archive keeps what was actually entered.
                     strDataFile = curDir + "\\蓄積.csv";
                     // Each DataSave call advances kanriNo by one, so this pass writes a number one
-                    // higher than the file that was just printed. The result of this call is not
-                    // checked.
-                    DataSave(strDataFile, "SAVE");
+                    // higher than the file that was just printed. When it fails or is cancelled,
+                    // its message has been shown and nothing is archived.
+                    if (!DataSave(strDataFile, "SAVE")) return;
                     masterchikuseki(masterplacefile, strDataFile);
                     File.Delete(strDataFile);
                     MessageBox.Show("印刷を完了しました。", "");

@@ -46,8 +46,12 @@ namespace TouitsuProg
                 // 発注年
                 if (checkControlChar(NenTextBox.Text)) return false;
                 // 発注月
-                if (checkControlChar(NouhinTukiTextBox.Text)) return false;
+                if (checkControlChar(TukiTextBox.Text)) return false;
                 // 発注日
+                if (checkControlChar(DayTextBox.Text)) return false;
+                // 納品年月日
+                if (checkControlChar(NouhinNenTextBox.Text)) return false;
+                if (checkControlChar(NouhinTukiTextBox.Text)) return false;
                 if (checkControlChar(NouhinDayTextBox.Text)) return false;
                 // ＢＩＮ
                 if (checkControlChar(BinTextBox.Text)) return false;
@@ -298,6 +302,7 @@ namespace TouitsuProg
         /// </summary>
         public void readFileDataToArray(string fn)
         {
+            System.IO.StreamReader sr = null;
             try
             {
                 string[] splitDatas = new string[200];
@@ -305,7 +310,7 @@ namespace TouitsuProg
                 // rows loaded before the failure.
                 arrayClear();
                 //Shift-JISで開く
-                System.IO.StreamReader sr = new System.IO.StreamReader(fn,
+                sr = new System.IO.StreamReader(fn,
                                 System.Text.Encoding.Default);
                 // This first line is read only to be discarded; see the next ReadLine.
                 string line = sr.ReadLine();
@@ -334,10 +339,10 @@ namespace TouitsuProg
                 {
                     // The capacity check runs before each line is stored, so screenrecords never
                     // receives an index at or past arraylines from this loop. Reading stops with a
-                    // message, and the rows already loaded are kept. On this early return sr is
-                    // not closed.
+                    // message, and the rows already loaded are kept.
                     if (arraynumber >= arraylines)
                     {
+                        sr.Close();
                         MessageBox.Show("扱える伝票枚数の限界です。", "");
                         return;
                     }
@@ -462,11 +467,10 @@ namespace TouitsuProg
                 }
 
                 // After the last line, the final slip's block is padded to a whole multiple of
-                // ShohinGyo, so arraynumber ends at the start of the next free block. When
-                // currentNum is already a multiple, including 0, this loop still adds a full
-                // ShohinGyo. For example, with ShohinGyo 6 and a last slip of 6 lines, currentNum
-                // % 6 is 0 and arraynumber gains another 6.
-                for (int i = 0; i < ShohinGyo - (currentNum % ShohinGyo); i++)
+                // ShohinGyo, so arraynumber ends at the start of the next free block. As in the
+                // else branch above, a slip that already fills whole blocks gets no padding. For
+                // example, with ShohinGyo 6 and a last slip of 6 lines, arraynumber gains nothing.
+                for (int i = 0; i < (ShohinGyo - (currentNum % ShohinGyo)) % ShohinGyo; i++)
                 {
                     arraynumber++;
                 }
@@ -474,6 +478,7 @@ namespace TouitsuProg
             }
             catch (Exception)
             {
+                if (sr != null) sr.Close();
                 MessageBox.Show("ファイルの読込に失敗しました。", "エラー");
             }
         }
@@ -558,7 +563,7 @@ namespace TouitsuProg
             if (checkControlChar(screenrecords[arrayNo].BaikakingakuGoukei)) return false;
             if (checkControlChar(screenrecords[arrayNo].TeiseigoGenkakingakuGoukei)) return false;
             if (checkControlChar(screenrecords[arrayNo].TeiseigoBaikakingakuGoukei)) return false;
-            if (checkControlChar(screenrecords[arrayNo].E1)) return false;
+            if (checkControlChar(screenrecords[arrayNo].G2)) return false;
             if (checkControlChar(screenrecords[arrayNo].Biko)) return false;
             if (checkControlChar(screenrecords[arrayNo].TeiseiYes)) return false;
             if (checkControlChar(screenrecords[arrayNo].TeiseiNo)) return false;
@@ -626,11 +631,12 @@ namespace TouitsuProg
         /// </summary>
         public void setFileDataToScreen(string fn)
         {
+            System.IO.StreamReader sr = null;
             try
             {
                 string[] splitDatas = new string[200];
                 //Shift-JISで開く
-                System.IO.StreamReader sr = new System.IO.StreamReader(fn,
+                sr = new System.IO.StreamReader(fn,
                                 System.Text.Encoding.Default);
                 // As in readFileDataToArray, the first line is a header and is skipped.
                 string line = sr.ReadLine();
@@ -735,6 +741,7 @@ namespace TouitsuProg
             }
             catch (Exception)
             {
+                if (sr != null) sr.Close();
                 MessageBox.Show("ファイルの読込に失敗しました。", "エラー");
             }
         }
@@ -744,7 +751,6 @@ namespace TouitsuProg
         /// </summary>
         private void CalendarButton_Click(object sender, System.EventArgs e)
         {
-            // The dialog is never disposed here.
             W1209Calendar Form = new W1209Calendar();
             if (Form.ShowDialog() == DialogResult.OK)
             {
@@ -758,6 +764,7 @@ namespace TouitsuProg
                 // 発注日
                 DayTextBox.Text = dt.ToString("dd");
             }
+            Form.Dispose();
             // Focus goes to the day box whether or not a date was chosen.
             DayTextBox.Focus();
         }

@@ -368,6 +368,7 @@ namespace TouitsuProg
                 NouhinTukiTextBox.Text = storedate.ToString("MM");
                 NouhinDayTextBox.Text = storedate.ToString("dd");
             }
+            w1209.Dispose();
             NouhinDayTextBox.Focus();
 
         }
@@ -408,7 +409,7 @@ namespace TouitsuProg
         /// Prints every stored slip and, only when printing succeeds, appends them to this month's
         /// archive in dataDir.
         /// </summary>
-        private void ZenPrintSub()
+        private bool ZenPrintSub()
         {
             // Slip type 6 forces printfunction to 1 whatever the preview setting loaded from the
             // XML says.
@@ -437,6 +438,7 @@ namespace TouitsuProg
             //画面情報をファイルに出力
             if (WriteArrayDataToFile(strDataFile, "PRINT") == false)
             {
+                return false;
             }
             else
             {
@@ -455,6 +457,7 @@ namespace TouitsuProg
                     }
                     else
                         MessageBox.Show(pfn.getErrorMessage());
+                    return false;
                 }
                 else
                 {
@@ -463,6 +466,7 @@ namespace TouitsuProg
                     if (!Directory.Exists(dataDir))
                     {
                         MessageBox.Show("データ保管フォルダーが存在しません。", "エラー");
+                        return false;
                     }
                     else
                     {
@@ -474,7 +478,7 @@ namespace TouitsuProg
                         // "PRINT" layout written above. masterchikuseki then merges it into the
                         // monthly file.
                         strDataFile = curDir + @"\蓄積.csv";
-                        WriteArrayDataToFile(strDataFile, "SAVE");
+                        if (!WriteArrayDataToFile(strDataFile, "SAVE")) return false;
 
 
                         masterchikuseki(masterfile, strDataFile);
@@ -482,6 +486,7 @@ namespace TouitsuProg
                     }
                 }
             }
+            return true;
         }
         private void ZenPrintButton_Click(object sender, EventArgs e)
         {
@@ -489,9 +494,9 @@ namespace TouitsuProg
             // included.
             if (setScreenDataToArray(intCurrentArrayNo))
             {
-                ZenPrintSub();
-                // This message appears even when ZenPrintSub has already shown a printing error.
-                MessageBox.Show("印刷を完了しました。", "");
+                // The message appears only when ZenPrintSub printed and archived every slip.
+                if (ZenPrintSub())
+                    MessageBox.Show("印刷を完了しました。", "");
             }
             
 
@@ -558,6 +563,7 @@ namespace TouitsuProg
                     JitsuNouhinDayTextBox.Text = storedate.ToString("dd");
                 }
             }
+            w1209.Dispose();
             if (denpyotype == 6)
             {
                 BunruiTextBox.Focus();
@@ -923,6 +929,7 @@ namespace TouitsuProg
             string newhyoji = "";
             w1003.ShowDialog();
             newhyoji = (string)w1003.Tag;
+            w1003.Dispose();
             if (newhyoji == null || newhyoji.Length == 0)
             {
                 return;

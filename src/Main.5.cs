@@ -204,7 +204,7 @@ namespace TouitsuProg
                         lvic = lvo.Items.Add("");
                         for (i = 0; i < 19; i++)
                         {
-                            lvic.SubItems.Add(lvi.CheckedItems[j].SubItems[i]);
+                            lvic.SubItems.Add(lvi.CheckedItems[j].SubItems[i].Text);
                         }
                         sindx = lvi.CheckedItems[j].Index;
                         lvs.Items.Add(lvr.Items[sindx].SubItems[0].Text);
@@ -269,7 +269,7 @@ namespace TouitsuProg
                         // MirrorsvItems.
                         for (i = 0; i < 13; i++)
                         {
-                            lvic.SubItems.Add(lvi.CheckedItems[j].SubItems[i]);
+                            lvic.SubItems.Add(lvi.CheckedItems[j].SubItems[i].Text);
                         }
                         sindx = lvi.CheckedItems[j].Index;
                         lvs.Items.Add(lvr.Items[sindx].SubItems[0].Text);
@@ -687,9 +687,9 @@ namespace TouitsuProg
                         {
                             sData = sLine.Split(',');
 
-                            // Lines with under 50 fields are skipped. Fields up to 52 are still
-                            // read below, so a line with 50 to 52 fields throws.
-                            if (sData.Length < 50)
+                            // Lines with under 53 fields are skipped, since fields up to 52 are
+                            // read below.
+                            if (sData.Length < 53)
                             {
                                 sLine = sr.ReadLine();
                                 continue;

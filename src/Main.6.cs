@@ -503,13 +503,12 @@ namespace TouitsuProg
         }
      
         /// <summary>
-        /// True only when every character takes two bytes in Shift_JIS. Line breaks are removed
-        /// before counting bytes but still counted in Length, so text containing "\r\n" returns
-        /// false.
+        /// True only when every character takes two bytes in Shift_JIS. Line breaks are left out
+        /// of both the byte count and the character count.
         /// </summary>
         public Boolean ZenkakuAll(String hankaku)
         {
-            int mojisuu = hankaku.Length;
+            int mojisuu = hankaku.Replace("\r\n","").Length;
             int bytecount = System.Text.Encoding.GetEncoding("Shift_JIS").GetByteCount(hankaku.Replace("\r\n",""));
             if (mojisuu * 2 == bytecount)
             {
@@ -523,13 +522,13 @@ namespace TouitsuProg
      
         /// <summary>
         /// True when the Shift_JIS byte count equals the character count, meaning each character is
-        /// single-byte. Text with "\r\n" counts two extra characters and so returns false.
+        /// single-byte. Line breaks are left out of both counts.
         /// </summary>
         public Boolean HankakuAll(String hankaku)
         {
             //Shift-JISで文字列のバイト数を取得する
             //ここには半角分解をするので半角数がバイト数になる
-            int mojisuu = hankaku.Length;
+            int mojisuu = hankaku.Replace("\r\n","").Length;
             int bytecount = System.Text.Encoding.GetEncoding("Shift_JIS").GetByteCount(hankaku.Replace("\r\n",""));
             if (mojisuu == bytecount)
             {
@@ -865,10 +864,9 @@ namespace TouitsuProg
             }
         }
         /// <summary>
-        /// Reads a "name=value" entry from a comma-separated list. Contains is used rather than a
-        /// prefix match, so searching "A" also matches "XA=1"; the substring then starts at the
-        /// fixed offset of target length plus one from the start of the entry. Values containing
-        /// commas are split apart.
+        /// Reads a "name=value" entry from a comma-separated list. The entry, leading spaces
+        /// aside, must start with the name, so searching "A" does not match "XA=1". Values
+        /// containing commas are split apart.
         /// </summary>
         public String getParamValue(String buf, String target)
         {
@@ -883,9 +881,9 @@ namespace TouitsuProg
                 foreach (String t in tmp)
                 {
                     // The first matching entry wins; with no match the result is an empty string.
-                    if (t.Contains(target + "="))
+                    if (t.TrimStart().StartsWith(target + "="))
                     {
-                        String sstmp = t.Substring(target.Length + 1, t.Length - (target.Length + 1));
+                        String sstmp = t.TrimStart().Substring(target.Length + 1);
                         return sstmp;
                     }
                 }

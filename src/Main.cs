@@ -86,8 +86,7 @@ namespace TouitsuProg
 			//主キーの準備
 
 			m = DateTime.Now;
-			// "hh" is the 12-hour clock, so morning and afternoon times share the same digits.
-			time = m.ToString("yyyyMMddhhmmss");
+			time = m.ToString("yyyyMMddHHmmss");
 			date = m.ToString("yyyy/MM/dd");
 			kanriNo = 0;
 			if (denpyotype == 6)
@@ -377,6 +376,7 @@ namespace TouitsuProg
 			string retstr = "";
 			f.ShowDialog();
 			retstr = (string)f.Tag;
+			f.Dispose();
 			if (retstr == null)
 			{
 			}
@@ -899,23 +899,25 @@ namespace TouitsuProg
 
 		private void masterchikuseki(string chikuseki, string adddata)
 		{
-			StreamReader r = new StreamReader(adddata, Encoding.Default);
-			string item = "";
-			if (!System.IO.File.Exists(chikuseki))
+			using (StreamReader r = new StreamReader(adddata, Encoding.Default))
 			{
-				// The header line is written only when the store file is new, so appending never
-				// repeats it.
-				System.IO.File.AppendAllText(chikuseki, head + "\r\n", Encoding.Default);
-			}
-			item = r.ReadLine();
-			// Reading stops at the first empty line as well as at end of file, so later lines are
-			// not copied.
-			while (!(item == "" | item == null))
-			{
-				System.IO.File.AppendAllText(chikuseki, item + "\r\n", Encoding.Default);
+				string item = "";
+				if (!System.IO.File.Exists(chikuseki))
+				{
+					// The header line is written only when the store file is new, so appending never
+					// repeats it.
+					System.IO.File.AppendAllText(chikuseki, head + "\r\n", Encoding.Default);
+				}
 				item = r.ReadLine();
+				// Reading stops at the first empty line as well as at end of file, so later lines are
+				// not copied.
+				while (!(item == "" | item == null))
+				{
+					System.IO.File.AppendAllText(chikuseki, item + "\r\n", Encoding.Default);
+					item = r.ReadLine();
+				}
+				r.Close();
 			}
-			r.Close();
 		}
 
 	}

@@ -320,6 +320,14 @@ namespace TouitsuProg.Tests
                 Assert.Equal(BaseForm.CONST_HEAD, archive[0]);
                 Assert.Equal(3, archive.Length);
                 Assert.Equal(new[] { "123", "2.5", "5.5" }, new[] { archive[1].Split(',')[8], archive[1].Split(',')[45], archive[1].Split(',')[28] });
+
+                // The mismatch prompt comes again for the archive pass: cancelling it archives nothing.
+                Gui.Get<TextBox>(m, "SuryoGoukeiTextBox").Text = "9";
+                a.Reply(DialogResult.OK, DialogResult.Cancel);
+                Gui.Click(m, "PrintButton");
+                Assert.Equal("処理をキャンセルしました", a.Messages.Last());
+                Assert.Single(a.Messages, "印刷を完了しました。");
+                Assert.Equal(3, Slips.Read(Path.Combine(dir, "userdata", "蓄積" + Slips.Month + ".csv")).Length);
             });
         }
 
@@ -416,6 +424,7 @@ namespace TouitsuProg.Tests
                 Gui.Click(m, "GyoAddButton");
                 Assert.Equal(new[] { "最終行に追加しました。", "最終行に追加しました。", "指定行の次に追加しました。" }, a.Messages.Skip(1));
                 Assert.Equal(new[] { "B社", "A社", "社" }, output.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                Assert.Equal(new[] { "A社", "B社", "社" }, input.Items.Cast<ListViewItem>().Select(i => i.Text));
                 Assert.Equal(3, Gui.Get<ListView>(m, "SaveListView").Items.Count);
             });
         }

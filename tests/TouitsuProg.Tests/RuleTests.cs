@@ -135,6 +135,13 @@ namespace TouitsuProg.Tests
             }, "1", "1", file);
             Slips.Write(file, BaseForm.CONST_HEAD);
             Gui.Session((m, a) => Assert.Equal(new[] { "ファイルの読込に失敗しました。" }, a.Messages), "1", "1", file);
+
+            // A last slip that fills its page gets no empty page after it, so a file as large as
+            // the array holds prints whole.
+            Slips.Write(file, new[] { BaseForm.CONST_HEAD }.Concat(Enumerable.Range(0, 505).Select(i => Slips.Line(0, (i / 5).ToString(), 40, "品"))).ToArray());
+            File.Delete(Path.Combine(dir, "GdiPrt.spool"));
+            Gui.Session((m, a) => Assert.Empty(a.Messages), "2", "1", file);
+            Assert.Equal(506, Slips.Read(Path.Combine(dir, "GdiPrt.spool")).Length);
         }
 
         [Fact]
@@ -179,7 +186,7 @@ namespace TouitsuProg.Tests
             });
         }
             [Fact]
-        public void AutoListRowsEditInTheHeaderLayout()
+        public void AutoListRowsEditInTheirOwnLayout()
         {
             string dir = Gui.Scratch();
             JobTests.Archive(dir);
@@ -198,6 +205,17 @@ namespace TouitsuProg.Tests
                 Assert.Equal(new[] { "更新しました。" }, a.Messages);
                 string[] saved = Gui.Get<ListView>(m, "SaveListView").Items[1].Text.Split(',');
                 Assert.Equal(new[] { "B社", "新店", "取引B" }, new[] { saved[3], saved[4], saved[10] });
+
+                Gui.Get<RadioButton>(m, "MeisaiAutoRadioButton").Checked = true;
+                output.Items[1].Checked = true;
+                a.Reply((Action<Form>)(f =>
+                {
+                    ((W6002Shohin)f).GentankaTextBox.Text = "60";
+                    ((Button)f.AcceptButton).PerformClick();
+                }));
+                Gui.Click(m, "GyoHenshuButton");
+                saved = Gui.Get<ListView>(m, "SaveListView").Items[1].Text.Split(',');
+                Assert.Equal(new[] { "", "茶", "111", "60", "80" }, new[] { saved[8], saved[40], saved[41], saved[49], saved[51] });
             });
         }
 
