@@ -407,7 +407,7 @@ namespace TouitsuProg
 
         /// <summary>
         /// Prints every stored slip and, only when printing succeeds, appends them to this month's
-        /// archive in dataDir.
+        /// archive in dataDir. It returns true only when both are done.
         /// </summary>
         private bool ZenPrintSub()
         {
