@@ -342,7 +342,6 @@ namespace TouitsuProg
                     // message, and the rows already loaded are kept.
                     if (arraynumber >= arraylines)
                     {
-                        sr.Close();
                         MessageBox.Show("扱える伝票枚数の限界です。", "");
                         return;
                     }
@@ -478,8 +477,11 @@ namespace TouitsuProg
             }
             catch (Exception)
             {
-                if (sr != null) sr.Close();
                 MessageBox.Show("ファイルの読込に失敗しました。", "エラー");
+            }
+            finally
+            {
+                if (sr != null) sr.Close();
             }
         }
 
@@ -741,8 +743,11 @@ namespace TouitsuProg
             }
             catch (Exception)
             {
-                if (sr != null) sr.Close();
                 MessageBox.Show("ファイルの読込に失敗しました。", "エラー");
+            }
+            finally
+            {
+                if (sr != null) sr.Close();
             }
         }
 
