@@ -3,7 +3,6 @@ using System.IO;
 using System.Text;
 using System.ComponentModel;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 
