@@ -60,32 +60,32 @@ namespace TouitsuProg
                     // row added. Only runs of the same pair next to each other are merged, and the
                     // same pair appearing later in the file is added again. The first row always
                     // passes, since sWork starts as nulls.
-                    if ((sData[3].ToString() != sWork[0]) || (sData[4].ToString() != sWork[1]))
+                    if ((sData[CONST_SHAMEI] != sWork[0]) || (sData[CONST_TENMEI] != sWork[1]))
                     {
-                        sWork[0] = sData[3].ToString();
-                        sWork[1] = sData[4].ToString();
+                        sWork[0] = sData[CONST_SHAMEI];
+                        sWork[1] = sData[CONST_TENMEI];
 
                         // Any line with fewer than 35 fields throws IndexOutOfRangeException here.
                         // The reader is then left unclosed.
-                        lvic = lvi.Items.Add(sData[3].ToString());
-                        lvic.SubItems.Add(sData[4].ToString());
-                        lvic.SubItems.Add(sData[5].ToString());
-                        lvic.SubItems.Add(sData[6].ToString());
-                        lvic.SubItems.Add(sData[7].ToString());
-                        lvic.SubItems.Add(sData[9].ToString());
-                        lvic.SubItems.Add(sData[10].ToString());
-                        lvic.SubItems.Add(sData[11].ToString());
-                        lvic.SubItems.Add(sData[18].ToString());
-                        lvic.SubItems.Add(sData[19].ToString());
-                        lvic.SubItems.Add(sData[20].ToString());
-                        lvic.SubItems.Add(sData[21].ToString());
-                        lvic.SubItems.Add(sData[22].ToString());
-                        lvic.SubItems.Add(sData[23].ToString());
-                        lvic.SubItems.Add(sData[24].ToString());
-                        lvic.SubItems.Add(sData[25].ToString());
-                        lvic.SubItems.Add(sData[26].ToString());
-                        lvic.SubItems.Add(sData[27].ToString());
-                        lvic.SubItems.Add(sData[34].ToString());
+                        lvic = lvi.Items.Add(sData[CONST_SHAMEI]);
+                        lvic.SubItems.Add(sData[CONST_TENMEI]);
+                        lvic.SubItems.Add(sData[CONST_SHAMISECODE]);
+                        lvic.SubItems.Add(sData[CONST_BUNRUICODE]);
+                        lvic.SubItems.Add(sData[CONST_DENPYOKUBUN]);
+                        lvic.SubItems.Add(sData[CONST_TORIHIKISAKICODE]);
+                        lvic.SubItems.Add(sData[CONST_TORIHIKISAKIMEI1]);
+                        lvic.SubItems.Add(sData[CONST_TORIHIKISAKIMEI2]);
+                        lvic.SubItems.Add(sData[CONST_BIN]);
+                        lvic.SubItems.Add(sData[CONST_D1]);
+                        lvic.SubItems.Add(sData[CONST_D2]);
+                        lvic.SubItems.Add(sData[CONST_E1]);
+                        lvic.SubItems.Add(sData[CONST_E2]);
+                        lvic.SubItems.Add(sData[CONST_F1]);
+                        lvic.SubItems.Add(sData[CONST_G1]);
+                        lvic.SubItems.Add(sData[CONST_G2]);
+                        lvic.SubItems.Add(sData[CONST_H1]);
+                        lvic.SubItems.Add(sData[CONST_L1]);
+                        lvic.SubItems.Add(sData[CONST_BIKO]);
                         // ReadListView gets a line only when InputListView gets a row, which keeps
                         // their indexes the same.
                         lvo.Items.Add(sLine);
@@ -113,19 +113,19 @@ namespace TouitsuProg
 
                     // Each detail line needs at least 53 fields. There is no length check here,
                     // unlike MeisaiAutoRadioButton_CheckedChanged.
-                    lvic = lvi.Items.Add(sData[40].ToString());
-                    lvic.SubItems.Add(sData[41].ToString());
-                    lvic.SubItems.Add(sData[42].ToString());
-                    lvic.SubItems.Add(sData[43].ToString());
-                    lvic.SubItems.Add(sData[44].ToString());
-                    lvic.SubItems.Add(sData[45].ToString());
-                    lvic.SubItems.Add(sData[46].ToString());
-                    lvic.SubItems.Add(sData[47].ToString());
-                    lvic.SubItems.Add(sData[48].ToString());
-                    lvic.SubItems.Add(sData[49].ToString());
-                    lvic.SubItems.Add(sData[50].ToString());
-                    lvic.SubItems.Add(sData[51].ToString());
-                    lvic.SubItems.Add(sData[52].ToString());
+                    lvic = lvi.Items.Add(sData[CONST_SHOHINNAME]);
+                    lvic.SubItems.Add(sData[CONST_SHOHINCODE]);
+                    lvic.SubItems.Add(sData[CONST_IRISU]);
+                    lvic.SubItems.Add(sData[CONST_CASE]);
+                    lvic.SubItems.Add(sData[CONST_TANI]);
+                    lvic.SubItems.Add(sData[CONST_SURYO]);
+                    lvic.SubItems.Add(sData[CONST_TEISEIGOSURYO]);
+                    lvic.SubItems.Add(sData[CONST_HIKIAI]);
+                    lvic.SubItems.Add(sData[CONST_KUBUN]);
+                    lvic.SubItems.Add(sData[CONST_GENTANKA]);
+                    lvic.SubItems.Add(sData[CONST_GENKAKINGAKU]);
+                    lvic.SubItems.Add(sData[CONST_URITANKA]);
+                    lvic.SubItems.Add(sData[CONST_BIKOBAIKAKINGAKU]);
                     lvo.Items.Add(sLine);
                     sLine = sr.ReadLine();
                 }
@@ -491,20 +491,20 @@ namespace TouitsuProg
                 {
                     sData = sLine.Split(',');
 
-                    lvic = lvi.Items.Add(sData[BAITAI].ToString());
-                    lvic.SubItems.Add(sData[40].ToString());
-                    lvic.SubItems.Add(sData[41].ToString());
-                    lvic.SubItems.Add(sData[42].ToString());
-                    lvic.SubItems.Add(sData[43].ToString());
-                    lvic.SubItems.Add(sData[44].ToString());
-                    lvic.SubItems.Add(sData[45].ToString());
-                    lvic.SubItems.Add(sData[46].ToString());
-                    lvic.SubItems.Add(sData[47].ToString());
-                    lvic.SubItems.Add(sData[48].ToString());
-                    lvic.SubItems.Add(sData[49].ToString());
-                    lvic.SubItems.Add(sData[50].ToString());
-                    lvic.SubItems.Add(sData[51].ToString());
-                    lvic.SubItems.Add(sData[52].ToString());
+                    lvic = lvi.Items.Add(sData[BAITAI]);
+                    lvic.SubItems.Add(sData[CONST_SHOHINNAME]);
+                    lvic.SubItems.Add(sData[CONST_SHOHINCODE]);
+                    lvic.SubItems.Add(sData[CONST_IRISU]);
+                    lvic.SubItems.Add(sData[CONST_CASE]);
+                    lvic.SubItems.Add(sData[CONST_TANI]);
+                    lvic.SubItems.Add(sData[CONST_SURYO]);
+                    lvic.SubItems.Add(sData[CONST_TEISEIGOSURYO]);
+                    lvic.SubItems.Add(sData[CONST_HIKIAI]);
+                    lvic.SubItems.Add(sData[CONST_KUBUN]);
+                    lvic.SubItems.Add(sData[CONST_GENTANKA]);
+                    lvic.SubItems.Add(sData[CONST_GENKAKINGAKU]);
+                    lvic.SubItems.Add(sData[CONST_URITANKA]);
+                    lvic.SubItems.Add(sData[CONST_BIKOBAIKAKINGAKU]);
                     lvs.Items.Add(sLine);
                     sLine = sr.ReadLine();
                 }
@@ -596,32 +596,32 @@ namespace TouitsuProg
                             // The columns or fields given are compared with those of the rows
                             // already listed. The row is added only when true is returned, so true
                             // means no matching row.
-                            if (checkSamedataExist(lvo, sLine, 1, 3, 4, 7,
-                                                          10, 11))
+                            if (checkSamedataExist(lvo, sLine, 1, CONST_SHAMEI, CONST_TENMEI, 7,
+                                                          CONST_TORIHIKISAKIMEI1, CONST_TORIHIKISAKIMEI2))
                             {
                                 sData = sLine.Split(',');
                                 // As in GyoAddButton_Click, the first cell is left empty, so the
                                 // fields line up under the columns of setheadheader.
                                 lvic = lvo.Items.Add("");
-                                lvic.SubItems.Add(sData[3].ToString());
-                                lvic.SubItems.Add(sData[4].ToString());
-                                lvic.SubItems.Add(sData[5].ToString());
-                                lvic.SubItems.Add(sData[6].ToString());
-                                lvic.SubItems.Add(sData[7].ToString());
-                                lvic.SubItems.Add(sData[9].ToString());
-                                lvic.SubItems.Add(sData[10].ToString());
-                                lvic.SubItems.Add(sData[11].ToString());
-                                lvic.SubItems.Add(sData[18].ToString());
-                                lvic.SubItems.Add(sData[19].ToString());
-                                lvic.SubItems.Add(sData[20].ToString());
-                                lvic.SubItems.Add(sData[21].ToString());
-                                lvic.SubItems.Add(sData[22].ToString());
-                                lvic.SubItems.Add(sData[23].ToString());
-                                lvic.SubItems.Add(sData[24].ToString());
-                                lvic.SubItems.Add(sData[25].ToString());
-                                lvic.SubItems.Add(sData[26].ToString());
-                                lvic.SubItems.Add(sData[27].ToString());
-                                lvic.SubItems.Add(sData[34].ToString());
+                                lvic.SubItems.Add(sData[CONST_SHAMEI]);
+                                lvic.SubItems.Add(sData[CONST_TENMEI]);
+                                lvic.SubItems.Add(sData[CONST_SHAMISECODE]);
+                                lvic.SubItems.Add(sData[CONST_BUNRUICODE]);
+                                lvic.SubItems.Add(sData[CONST_DENPYOKUBUN]);
+                                lvic.SubItems.Add(sData[CONST_TORIHIKISAKICODE]);
+                                lvic.SubItems.Add(sData[CONST_TORIHIKISAKIMEI1]);
+                                lvic.SubItems.Add(sData[CONST_TORIHIKISAKIMEI2]);
+                                lvic.SubItems.Add(sData[CONST_BIN]);
+                                lvic.SubItems.Add(sData[CONST_D1]);
+                                lvic.SubItems.Add(sData[CONST_D2]);
+                                lvic.SubItems.Add(sData[CONST_E1]);
+                                lvic.SubItems.Add(sData[CONST_E2]);
+                                lvic.SubItems.Add(sData[CONST_F1]);
+                                lvic.SubItems.Add(sData[CONST_G1]);
+                                lvic.SubItems.Add(sData[CONST_G2]);
+                                lvic.SubItems.Add(sData[CONST_H1]);
+                                lvic.SubItems.Add(sData[CONST_L1]);
+                                lvic.SubItems.Add(sData[CONST_BIKO]);
 
                                 lvs.Items.Add(sLine);
                             }
@@ -689,29 +689,29 @@ namespace TouitsuProg
 
                             // Lines with under 53 fields are skipped, since fields up to 52 are
                             // read below.
-                            if (sData.Length < 53)
+                            if (sData.Length < CHIKUSEKIDATAGYO)
                             {
                                 sLine = sr.ReadLine();
                                 continue;
                             }
 
-                            if (checkSamedataExist(lvo, sLine, 1, 40, 41, 3,
-                                                          42, 43))
+                            if (checkSamedataExist(lvo, sLine, 1, CONST_SHOHINNAME, CONST_SHOHINCODE, 3,
+                                                          CONST_IRISU, CONST_CASE))
                             {
                                 lvic = lvo.Items.Add("");
-                                lvic.SubItems.Add(sData[40].ToString());
-                                lvic.SubItems.Add(sData[41].ToString());
-                                lvic.SubItems.Add(sData[42].ToString());
-                                lvic.SubItems.Add(sData[43].ToString());
-                                lvic.SubItems.Add(sData[44].ToString());
-                                lvic.SubItems.Add(sData[45].ToString());
-                                lvic.SubItems.Add(sData[46].ToString());
-                                lvic.SubItems.Add(sData[47].ToString());
-                                lvic.SubItems.Add(sData[48].ToString());
-                                lvic.SubItems.Add(sData[49].ToString());
-                                lvic.SubItems.Add(sData[50].ToString());
-                                lvic.SubItems.Add(sData[51].ToString());
-                                lvic.SubItems.Add(sData[52].ToString());
+                                lvic.SubItems.Add(sData[CONST_SHOHINNAME]);
+                                lvic.SubItems.Add(sData[CONST_SHOHINCODE]);
+                                lvic.SubItems.Add(sData[CONST_IRISU]);
+                                lvic.SubItems.Add(sData[CONST_CASE]);
+                                lvic.SubItems.Add(sData[CONST_TANI]);
+                                lvic.SubItems.Add(sData[CONST_SURYO]);
+                                lvic.SubItems.Add(sData[CONST_TEISEIGOSURYO]);
+                                lvic.SubItems.Add(sData[CONST_HIKIAI]);
+                                lvic.SubItems.Add(sData[CONST_KUBUN]);
+                                lvic.SubItems.Add(sData[CONST_GENTANKA]);
+                                lvic.SubItems.Add(sData[CONST_GENKAKINGAKU]);
+                                lvic.SubItems.Add(sData[CONST_URITANKA]);
+                                lvic.SubItems.Add(sData[CONST_BIKOBAIKAKINGAKU]);
 
                                 lvs.Items.Add(sLine);
                             }
@@ -787,39 +787,39 @@ namespace TouitsuProg
                     // Column 0 of the view goes to field 8 and is not taken from the header read.
                     // In the header layout, view columns 1 to 19 go back to the same fields they
                     // were read from: 3 to 7, 9 to 11, 18 to 27 and 34.
-                    ssline[8] = lvo.Items[i].SubItems[0].Text;
-                    ssline[3] = lvo.Items[i].SubItems[1].Text;
-                    ssline[4] = lvo.Items[i].SubItems[2].Text;
-                    ssline[5] = lvo.Items[i].SubItems[3].Text;
-                    ssline[6] = lvo.Items[i].SubItems[4].Text;
-                    ssline[7] = lvo.Items[i].SubItems[5].Text;
-                    ssline[9] = lvo.Items[i].SubItems[6].Text;
-                    ssline[10] = lvo.Items[i].SubItems[7].Text;
-                    ssline[11] = lvo.Items[i].SubItems[8].Text;
-                    ssline[18] = lvo.Items[i].SubItems[9].Text;
-                    ssline[19] = lvo.Items[i].SubItems[10].Text;
-                    ssline[20] = lvo.Items[i].SubItems[11].Text;
-                    ssline[21] = lvo.Items[i].SubItems[12].Text;
-                    ssline[22] = lvo.Items[i].SubItems[13].Text;
-                    ssline[23] = lvo.Items[i].SubItems[14].Text;
-                    ssline[24] = lvo.Items[i].SubItems[15].Text;
-                    ssline[25] = lvo.Items[i].SubItems[16].Text;
-                    ssline[26] = lvo.Items[i].SubItems[17].Text;
-                    ssline[27] = lvo.Items[i].SubItems[18].Text;
-                    ssline[34] = lvo.Items[i].SubItems[19].Text;
+                    ssline[CONST_DENPYONO] = lvo.Items[i].SubItems[0].Text;
+                    ssline[CONST_SHAMEI] = lvo.Items[i].SubItems[1].Text;
+                    ssline[CONST_TENMEI] = lvo.Items[i].SubItems[2].Text;
+                    ssline[CONST_SHAMISECODE] = lvo.Items[i].SubItems[3].Text;
+                    ssline[CONST_BUNRUICODE] = lvo.Items[i].SubItems[4].Text;
+                    ssline[CONST_DENPYOKUBUN] = lvo.Items[i].SubItems[5].Text;
+                    ssline[CONST_TORIHIKISAKICODE] = lvo.Items[i].SubItems[6].Text;
+                    ssline[CONST_TORIHIKISAKIMEI1] = lvo.Items[i].SubItems[7].Text;
+                    ssline[CONST_TORIHIKISAKIMEI2] = lvo.Items[i].SubItems[8].Text;
+                    ssline[CONST_BIN] = lvo.Items[i].SubItems[9].Text;
+                    ssline[CONST_D1] = lvo.Items[i].SubItems[10].Text;
+                    ssline[CONST_D2] = lvo.Items[i].SubItems[11].Text;
+                    ssline[CONST_E1] = lvo.Items[i].SubItems[12].Text;
+                    ssline[CONST_E2] = lvo.Items[i].SubItems[13].Text;
+                    ssline[CONST_F1] = lvo.Items[i].SubItems[14].Text;
+                    ssline[CONST_G1] = lvo.Items[i].SubItems[15].Text;
+                    ssline[CONST_G2] = lvo.Items[i].SubItems[16].Text;
+                    ssline[CONST_H1] = lvo.Items[i].SubItems[17].Text;
+                    ssline[CONST_L1] = lvo.Items[i].SubItems[18].Text;
+                    ssline[CONST_BIKO] = lvo.Items[i].SubItems[19].Text;
                 }
                 else
                 {
                     // Only columns 0 to 5, 10 and 12 are kept here. Columns 6 to 9, 11 and 13 are
                     // dropped from the saved line.
-                    ssline[8] = lvo.Items[i].SubItems[0].Text;
-                    ssline[40] = lvo.Items[i].SubItems[1].Text;
-                    ssline[41] = lvo.Items[i].SubItems[2].Text;
-                    ssline[42] = lvo.Items[i].SubItems[3].Text;
-                    ssline[43] = lvo.Items[i].SubItems[4].Text;
-                    ssline[44] = lvo.Items[i].SubItems[5].Text;
-                    ssline[49] = lvo.Items[i].SubItems[10].Text;
-                    ssline[51] = lvo.Items[i].SubItems[12].Text;
+                    ssline[CONST_DENPYONO] = lvo.Items[i].SubItems[0].Text;
+                    ssline[CONST_SHOHINNAME] = lvo.Items[i].SubItems[1].Text;
+                    ssline[CONST_SHOHINCODE] = lvo.Items[i].SubItems[2].Text;
+                    ssline[CONST_IRISU] = lvo.Items[i].SubItems[3].Text;
+                    ssline[CONST_CASE] = lvo.Items[i].SubItems[4].Text;
+                    ssline[CONST_TANI] = lvo.Items[i].SubItems[5].Text;
+                    ssline[CONST_GENTANKA] = lvo.Items[i].SubItems[10].Text;
+                    ssline[CONST_URITANKA] = lvo.Items[i].SubItems[12].Text;
                 }
 
                 comma = "";

@@ -330,9 +330,9 @@ namespace TouitsuProg
                 // caught the same way. Values containing commas are not handled, because Split
                 // does no quoting.
                 splitDatas = kanriNo.Split(',');
-                strCurrentKanriNo = splitDatas[0];
+                strCurrentKanriNo = splitDatas[CONST_DENPYOKANRINO];
                 intCurrentArrayNo = 0;
-                string bef_kanriNo = splitDatas[0];
+                string bef_kanriNo = splitDatas[CONST_DENPYOKANRINO];
                 // The loop stops at the first empty line as well as at end of file, so anything
                 // after a blank line is ignored.
                 while (line != "" && line != null)
@@ -351,86 +351,86 @@ namespace TouitsuProg
                     // A line is stored only while its first column equals the management number of
                     // the slip being read. Otherwise the else branch moves to the next block
                     // without consuming the line.
-                    if (bef_kanriNo == splitDatas[0])
+                    if (bef_kanriNo == splitDatas[CONST_DENPYOKANRINO])
                     {
                         // The 53 columns map one to one, in file order, onto the record fields.
                         // readFileDataToArray and setFileDataToScreen depend on this same column
                         // order.
-                        screenrecords[arraynumber].DenpyoKanriNo = splitDatas[0];
-                        screenrecords[arraynumber].GyoNo = splitDatas[1];
-                        screenrecords[arraynumber].NyuuryokuYMD = splitDatas[2];
-                        screenrecords[arraynumber].Shamei = splitDatas[3];
-                        screenrecords[arraynumber].Tenmei = splitDatas[4];
-                        screenrecords[arraynumber].ShaMiseCode = splitDatas[5];
-                        screenrecords[arraynumber].BunruiCode = splitDatas[6];
-                        screenrecords[arraynumber].Denpyokubun = splitDatas[7];
-                        screenrecords[arraynumber].DenpyoNo = splitDatas[8];
-                        screenrecords[arraynumber].TorihikisakiCode = splitDatas[9];
-                        screenrecords[arraynumber].TorihikisakiMei1 = splitDatas[10];
-                        screenrecords[arraynumber].TorihikisakiMei2 = splitDatas[11];
+                        screenrecords[arraynumber].DenpyoKanriNo = splitDatas[CONST_DENPYOKANRINO];
+                        screenrecords[arraynumber].GyoNo = splitDatas[CONST_GYONO];
+                        screenrecords[arraynumber].NyuuryokuYMD = splitDatas[CONST_NYUURYOKUYMD];
+                        screenrecords[arraynumber].Shamei = splitDatas[CONST_SHAMEI];
+                        screenrecords[arraynumber].Tenmei = splitDatas[CONST_TENMEI];
+                        screenrecords[arraynumber].ShaMiseCode = splitDatas[CONST_SHAMISECODE];
+                        screenrecords[arraynumber].BunruiCode = splitDatas[CONST_BUNRUICODE];
+                        screenrecords[arraynumber].Denpyokubun = splitDatas[CONST_DENPYOKUBUN];
+                        screenrecords[arraynumber].DenpyoNo = splitDatas[CONST_DENPYONO];
+                        screenrecords[arraynumber].TorihikisakiCode = splitDatas[CONST_TORIHIKISAKICODE];
+                        screenrecords[arraynumber].TorihikisakiMei1 = splitDatas[CONST_TORIHIKISAKIMEI1];
+                        screenrecords[arraynumber].TorihikisakiMei2 = splitDatas[CONST_TORIHIKISAKIMEI2];
                         // 発注年
-                        screenrecords[arraynumber].Nen = splitDatas[12];
+                        screenrecords[arraynumber].Nen = splitDatas[CONST_NEN];
                         // 発注月
-                        screenrecords[arraynumber].Tuki = splitDatas[13];
+                        screenrecords[arraynumber].Tuki = splitDatas[CONST_TUKI];
                         // 発注日
-                        screenrecords[arraynumber].Day = splitDatas[14];
+                        screenrecords[arraynumber].Day = splitDatas[CONST_DAY];
                         // 納品年
-                        screenrecords[arraynumber].NouhinNen = splitDatas[15];
+                        screenrecords[arraynumber].NouhinNen = splitDatas[CONST_NOUHINNEN];
                         // 納品月
-                        screenrecords[arraynumber].NouhinTuki = splitDatas[16];
+                        screenrecords[arraynumber].NouhinTuki = splitDatas[CONST_NOUHINTUKI];
                         // 納品日
-                        screenrecords[arraynumber].NouhinDay = splitDatas[17];
+                        screenrecords[arraynumber].NouhinDay = splitDatas[CONST_NOUHINDAY];
                         // ＢＩＮ
-                        screenrecords[arraynumber].Bin = splitDatas[18];
-                        screenrecords[arraynumber].D1 = splitDatas[19];
-                        screenrecords[arraynumber].D2 = splitDatas[20];
-                        screenrecords[arraynumber].E1 = splitDatas[21];
-                        screenrecords[arraynumber].E2 = splitDatas[22];
-                        screenrecords[arraynumber].F1 = splitDatas[23];
-                        screenrecords[arraynumber].G1 = splitDatas[24];
-                        screenrecords[arraynumber].G2 = splitDatas[25];
-                        screenrecords[arraynumber].H1 = splitDatas[26];
-                        screenrecords[arraynumber].L1 = splitDatas[27];
+                        screenrecords[arraynumber].Bin = splitDatas[CONST_BIN];
+                        screenrecords[arraynumber].D1 = splitDatas[CONST_D1];
+                        screenrecords[arraynumber].D2 = splitDatas[CONST_D2];
+                        screenrecords[arraynumber].E1 = splitDatas[CONST_E1];
+                        screenrecords[arraynumber].E2 = splitDatas[CONST_E2];
+                        screenrecords[arraynumber].F1 = splitDatas[CONST_F1];
+                        screenrecords[arraynumber].G1 = splitDatas[CONST_G1];
+                        screenrecords[arraynumber].G2 = splitDatas[CONST_G2];
+                        screenrecords[arraynumber].H1 = splitDatas[CONST_H1];
+                        screenrecords[arraynumber].L1 = splitDatas[CONST_L1];
                         // 数量計
-                        screenrecords[arraynumber].SuryoGoukei = splitDatas[28];
-                        screenrecords[arraynumber].TeiseigoSuryoGoukei = splitDatas[29];
-                        screenrecords[arraynumber].GenkakingakuGoukei = splitDatas[30];
-                        screenrecords[arraynumber].BaikakingakuGoukei = splitDatas[31];
-                        screenrecords[arraynumber].TeiseigoGenkakingakuGoukei = splitDatas[32];
-                        screenrecords[arraynumber].TeiseigoBaikakingakuGoukei = splitDatas[33];
+                        screenrecords[arraynumber].SuryoGoukei = splitDatas[CONST_SURYOGOUKEI];
+                        screenrecords[arraynumber].TeiseigoSuryoGoukei = splitDatas[CONST_TEISEIGOSURYOGOUKEI];
+                        screenrecords[arraynumber].GenkakingakuGoukei = splitDatas[CONST_GENKAKINGAKUGOUKEI];
+                        screenrecords[arraynumber].BaikakingakuGoukei = splitDatas[CONST_BAIKAKINGAKUGOUKEI];
+                        screenrecords[arraynumber].TeiseigoGenkakingakuGoukei = splitDatas[CONST_TEISEIGOGENKAKINGAKUGOUKEI];
+                        screenrecords[arraynumber].TeiseigoBaikakingakuGoukei = splitDatas[CONST_TEISEIGOBAIKAKINGAKUGOUKEI];
                         // 備考
-                        screenrecords[arraynumber].Biko = splitDatas[34];
-                        screenrecords[arraynumber].TeiseiYes = splitDatas[35];
-                        screenrecords[arraynumber].TeiseiNo = splitDatas[36];
+                        screenrecords[arraynumber].Biko = splitDatas[CONST_BIKO];
+                        screenrecords[arraynumber].TeiseiYes = splitDatas[CONST_TEISEIYES];
+                        screenrecords[arraynumber].TeiseiNo = splitDatas[CONST_TEISEINO];
                         // 実納品
-                        screenrecords[arraynumber].JitsuNouhinNen = splitDatas[37];
-                        screenrecords[arraynumber].JitsuNouhinTuki = splitDatas[38];
-                        screenrecords[arraynumber].JitsuNouhinDay = splitDatas[39];
+                        screenrecords[arraynumber].JitsuNouhinNen = splitDatas[CONST_JITSUNOUHINNEN];
+                        screenrecords[arraynumber].JitsuNouhinTuki = splitDatas[CONST_JITSUNOUHINTUKI];
+                        screenrecords[arraynumber].JitsuNouhinDay = splitDatas[CONST_JITSUNOUHINDAY];
                         // 商品名
-                        screenrecords[arraynumber].ShohinName = splitDatas[40];
+                        screenrecords[arraynumber].ShohinName = splitDatas[CONST_SHOHINNAME];
                         // 商品ｺｰﾄﾞ
-                        screenrecords[arraynumber].ShohinCode = splitDatas[41];
+                        screenrecords[arraynumber].ShohinCode = splitDatas[CONST_SHOHINCODE];
                         // 入数
-                        screenrecords[arraynumber].Irisu = splitDatas[42];
+                        screenrecords[arraynumber].Irisu = splitDatas[CONST_IRISU];
                         // ｹｰｽ
-                        screenrecords[arraynumber].Case = splitDatas[43];
+                        screenrecords[arraynumber].Case = splitDatas[CONST_CASE];
                         // 単位
-                        screenrecords[arraynumber].Tani = splitDatas[44];
+                        screenrecords[arraynumber].Tani = splitDatas[CONST_TANI];
                         // 数量
-                        screenrecords[arraynumber].Suryo = splitDatas[45];
+                        screenrecords[arraynumber].Suryo = splitDatas[CONST_SURYO];
                         // 訂正後数量
-                        screenrecords[arraynumber].TeiseigoSuryo = splitDatas[46];
+                        screenrecords[arraynumber].TeiseigoSuryo = splitDatas[CONST_TEISEIGOSURYO];
                         // Hikiai
-                        screenrecords[arraynumber].Hikiai = splitDatas[47];
+                        screenrecords[arraynumber].Hikiai = splitDatas[CONST_HIKIAI];
                         // 返品区分
-                        screenrecords[arraynumber].Kubun = splitDatas[48];
+                        screenrecords[arraynumber].Kubun = splitDatas[CONST_KUBUN];
                         //原価TXT
-                        screenrecords[arraynumber].Gentanka = splitDatas[49];
+                        screenrecords[arraynumber].Gentanka = splitDatas[CONST_GENTANKA];
                         // ;原価KINGAKU
-                        screenrecords[arraynumber].Genkakingaku = splitDatas[50];
+                        screenrecords[arraynumber].Genkakingaku = splitDatas[CONST_GENKAKINGAKU];
                         // ;売価TXT
-                        screenrecords[arraynumber].Uritanka = splitDatas[51];
-                        screenrecords[arraynumber].BikoBaikakingaku = splitDatas[52];
+                        screenrecords[arraynumber].Uritanka = splitDatas[CONST_URITANKA];
+                        screenrecords[arraynumber].BikoBaikakingaku = splitDatas[CONST_BIKOBAIKAKINGAKU];
 
                         currentNum++;
                         arraynumber++;
@@ -449,7 +449,7 @@ namespace TouitsuProg
                         if (currentNum % ShohinGyo == 0)
                         {
                             currentNum = 0;
-                            bef_kanriNo = splitDatas[0];
+                            bef_kanriNo = splitDatas[CONST_DENPYOKANRINO];
                         }
                         else
                         {
@@ -460,7 +460,7 @@ namespace TouitsuProg
                                 arraynumber++;
                             }
                             currentNum = 0;
-                            bef_kanriNo = splitDatas[0];
+                            bef_kanriNo = splitDatas[CONST_DENPYOKANRINO];
                         }
                     }
                 }
@@ -657,53 +657,53 @@ namespace TouitsuProg
                     // The header fields are filled from the first data line only.
                     if (currentNum == 0)
                     {
-                        ShameiTextBox.Text = splitDatas[3].ToString();
-                        TenmeiTextBox.Text = splitDatas[4].ToString();
-                        ShaMiseCodeTextBox.Text = splitDatas[5].ToString();
-                        BunruiTextBox.Text = splitDatas[6].ToString();
-                        DenpyoKubunTextBox.Text = splitDatas[7].ToString();
-                        DenpyoNoTextBox.Text = splitDatas[8].ToString();
-                        TorihikisakiCodeTextBox.Text = splitDatas[9].ToString();
-                        TorihikisakiMei1TextBox.Text = splitDatas[10].ToString();
-                        TorihikisakiMei2TextBox.Text = splitDatas[11].ToString();
+                        ShameiTextBox.Text = splitDatas[CONST_SHAMEI];
+                        TenmeiTextBox.Text = splitDatas[CONST_TENMEI];
+                        ShaMiseCodeTextBox.Text = splitDatas[CONST_SHAMISECODE];
+                        BunruiTextBox.Text = splitDatas[CONST_BUNRUICODE];
+                        DenpyoKubunTextBox.Text = splitDatas[CONST_DENPYOKUBUN];
+                        DenpyoNoTextBox.Text = splitDatas[CONST_DENPYONO];
+                        TorihikisakiCodeTextBox.Text = splitDatas[CONST_TORIHIKISAKICODE];
+                        TorihikisakiMei1TextBox.Text = splitDatas[CONST_TORIHIKISAKIMEI1];
+                        TorihikisakiMei2TextBox.Text = splitDatas[CONST_TORIHIKISAKIMEI2];
                         // 発注年
-                        NenTextBox.Text = splitDatas[12].ToString();
+                        NenTextBox.Text = splitDatas[CONST_NEN];
                         // 発注月
-                        TukiTextBox.Text = splitDatas[13].ToString();
+                        TukiTextBox.Text = splitDatas[CONST_TUKI];
                         // 発注日
-                        DayTextBox.Text = splitDatas[14].ToString();
+                        DayTextBox.Text = splitDatas[CONST_DAY];
                         // 納品年
-                        NouhinNenTextBox.Text = splitDatas[15].ToString();
+                        NouhinNenTextBox.Text = splitDatas[CONST_NOUHINNEN];
                         // 納品月
-                        NouhinTukiTextBox.Text = splitDatas[16].ToString();
+                        NouhinTukiTextBox.Text = splitDatas[CONST_NOUHINTUKI];
                         // 納品日
-                        NouhinDayTextBox.Text = splitDatas[17].ToString();
+                        NouhinDayTextBox.Text = splitDatas[CONST_NOUHINDAY];
                         // ＢＩＮ
-                        BinTextBox.Text = splitDatas[18].ToString();
-                        D1TextBox.Text = splitDatas[19].ToString();
-                        D2TextBox.Text = splitDatas[20].ToString();
-                        E1TextBox.Text = splitDatas[21].ToString();
-                        E2TextBox.Text = splitDatas[22].ToString();
-                        F1TextBox.Text = splitDatas[23].ToString();
-                        G1TextBox.Text = splitDatas[24].ToString();
-                        G2TextBox.Text = splitDatas[25].ToString();
-                        H1TextBox.Text = splitDatas[26].ToString();
-                        L1TextBox.Text = splitDatas[27].ToString();
+                        BinTextBox.Text = splitDatas[CONST_BIN];
+                        D1TextBox.Text = splitDatas[CONST_D1];
+                        D2TextBox.Text = splitDatas[CONST_D2];
+                        E1TextBox.Text = splitDatas[CONST_E1];
+                        E2TextBox.Text = splitDatas[CONST_E2];
+                        F1TextBox.Text = splitDatas[CONST_F1];
+                        G1TextBox.Text = splitDatas[CONST_G1];
+                        G2TextBox.Text = splitDatas[CONST_G2];
+                        H1TextBox.Text = splitDatas[CONST_H1];
+                        L1TextBox.Text = splitDatas[CONST_L1];
                         // 数量計
-                        SuryoGoukeiTextBox.Text = splitDatas[28].ToString();
-                        TeiseigoSuryoGoukeiTextBox.Text = splitDatas[29].ToString();
-                        GenkakingakuGoukeiTextBox.Text = splitDatas[30].ToString();
-                        BaikakingakuGoukeiTextBox.Text = splitDatas[31].ToString();
-                        TeiseigoGenkakingakuGoukeiTextBox.Text = splitDatas[32].ToString();
-                        TeiseigoBaikakingakuGoukeiTextBox.Text = splitDatas[33].ToString();
+                        SuryoGoukeiTextBox.Text = splitDatas[CONST_SURYOGOUKEI];
+                        TeiseigoSuryoGoukeiTextBox.Text = splitDatas[CONST_TEISEIGOSURYOGOUKEI];
+                        GenkakingakuGoukeiTextBox.Text = splitDatas[CONST_GENKAKINGAKUGOUKEI];
+                        BaikakingakuGoukeiTextBox.Text = splitDatas[CONST_BAIKAKINGAKUGOUKEI];
+                        TeiseigoGenkakingakuGoukeiTextBox.Text = splitDatas[CONST_TEISEIGOGENKAKINGAKUGOUKEI];
+                        TeiseigoBaikakingakuGoukeiTextBox.Text = splitDatas[CONST_TEISEIGOBAIKAKINGAKUGOUKEI];
                         // 備考
-                        BikoTextBox.Text = splitDatas[34].ToString();
-                        TeiseiYesTextBox.Text = splitDatas[35].ToString();
-                        TeiseiNoTextBox.Text = splitDatas[36].ToString();
+                        BikoTextBox.Text = splitDatas[CONST_BIKO];
+                        TeiseiYesTextBox.Text = splitDatas[CONST_TEISEIYES];
+                        TeiseiNoTextBox.Text = splitDatas[CONST_TEISEINO];
                         // 実納品
-                        JitsuNouhinNenTextBox.Text = splitDatas[37].ToString();
-                        JitsuNouhinTukiTextBox.Text = splitDatas[38].ToString();
-                        JitsuNouhinDayTextBox.Text = splitDatas[39].ToString();
+                        JitsuNouhinNenTextBox.Text = splitDatas[CONST_JITSUNOUHINNEN];
+                        JitsuNouhinTukiTextBox.Text = splitDatas[CONST_JITSUNOUHINTUKI];
+                        JitsuNouhinDayTextBox.Text = splitDatas[CONST_JITSUNOUHINDAY];
                         // The sample override comes after D2 is filled from the file, so it wins.
                         if (sample == "YES")
                         {
@@ -711,30 +711,30 @@ namespace TouitsuProg
                         }
                     }
                     // 商品名
-                    ChumonMeisais[currentNum].ShohinNameTextBox.Text = splitDatas[40].ToString();
+                    ChumonMeisais[currentNum].ShohinNameTextBox.Text = splitDatas[CONST_SHOHINNAME];
                     // 商品ｺｰﾄﾞ
-                    ChumonMeisais[currentNum].ShohinCodeTextBox.Text = splitDatas[41].ToString();
+                    ChumonMeisais[currentNum].ShohinCodeTextBox.Text = splitDatas[CONST_SHOHINCODE];
                     // 入数
-                    ChumonMeisais[currentNum].IrisuTextBox.Text = splitDatas[42].ToString();
+                    ChumonMeisais[currentNum].IrisuTextBox.Text = splitDatas[CONST_IRISU];
                     // ｹｰｽ
-                    ChumonMeisais[currentNum].CaseTextBox.Text = splitDatas[43].ToString();
+                    ChumonMeisais[currentNum].CaseTextBox.Text = splitDatas[CONST_CASE];
                     // 単位
-                    ChumonMeisais[currentNum].TaniTextBox.Text = splitDatas[44].ToString();
+                    ChumonMeisais[currentNum].TaniTextBox.Text = splitDatas[CONST_TANI];
                     // 数量
-                    ChumonMeisais[currentNum].SuryoTextBox.Text = splitDatas[45].ToString();
+                    ChumonMeisais[currentNum].SuryoTextBox.Text = splitDatas[CONST_SURYO];
                     // 訂正後数量
-                    ChumonMeisais[currentNum].TeiseigoSuryoTextBox.Text = splitDatas[46].ToString();
+                    ChumonMeisais[currentNum].TeiseigoSuryoTextBox.Text = splitDatas[CONST_TEISEIGOSURYO];
                     // Hikiai
-                    ChumonMeisais[currentNum].HikiaiTextBox.Text = splitDatas[47].ToString();
+                    ChumonMeisais[currentNum].HikiaiTextBox.Text = splitDatas[CONST_HIKIAI];
                     // 返品区分
-                    ChumonMeisais[currentNum].KubunTextBox.Text = splitDatas[48].ToString();
+                    ChumonMeisais[currentNum].KubunTextBox.Text = splitDatas[CONST_KUBUN];
                     //原価TXT
-                    ChumonMeisais[currentNum].GentankaTextBox.Text = splitDatas[49].ToString();
+                    ChumonMeisais[currentNum].GentankaTextBox.Text = splitDatas[CONST_GENTANKA];
                     // ;原価KINGAKU
-                    ChumonMeisais[currentNum].GenkakingakuTextBox.Text = splitDatas[50].ToString();
+                    ChumonMeisais[currentNum].GenkakingakuTextBox.Text = splitDatas[CONST_GENKAKINGAKU];
                     // ;売価TXT
-                    ChumonMeisais[currentNum].UritankaTextBox.Text = splitDatas[51].ToString();
-                    ChumonMeisais[currentNum].BikoBaikakingakuTextBox.Text = splitDatas[52].ToString();
+                    ChumonMeisais[currentNum].UritankaTextBox.Text = splitDatas[CONST_URITANKA];
+                    ChumonMeisais[currentNum].BikoBaikakingakuTextBox.Text = splitDatas[CONST_BIKOBAIKAKINGAKU];
 
                     currentNum++;
                     line = sr.ReadLine();
