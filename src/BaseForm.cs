@@ -179,7 +179,7 @@ namespace TouitsuProg
                     string[] val = fstr.Split(',');
                     if (selval != "")
                     {
-                        string valin = val[CONST_DENPYONO].ToString();
+                        string valin = val[CONST_DENPYONO];
                         // A slip number shorter than the prefix cannot start with it. It is
                         // skipped here so the Substring call below stays in range.
                         if (valin.Length < selval.Length)
@@ -201,26 +201,26 @@ namespace TouitsuProg
                     }
 
                     // The first column shows the slip number, though its header text is "グループ区分".
-                    ListViewItem lvi = lV.Items.Add(val[CONST_DENPYONO].ToString());
-                    lvi.SubItems.Add(val[CONST_SHAMEI].ToString());
-                    lvi.SubItems.Add(val[CONST_TENMEI].ToString());
-                    lvi.SubItems.Add(val[CONST_SHAMISECODE].ToString());
-                    lvi.SubItems.Add(val[CONST_BUNRUICODE].ToString());
-                    lvi.SubItems.Add(val[CONST_DENPYOKUBUN].ToString());
-                    lvi.SubItems.Add(val[CONST_TORIHIKISAKICODE].ToString());
-                    lvi.SubItems.Add(val[CONST_TORIHIKISAKIMEI1].ToString());
-                    lvi.SubItems.Add(val[CONST_TORIHIKISAKIMEI2].ToString());
-                    lvi.SubItems.Add(val[CONST_BIN].ToString());
-                    lvi.SubItems.Add(val[CONST_D1].ToString());
-                    lvi.SubItems.Add(val[CONST_D2].ToString());
-                    lvi.SubItems.Add(val[CONST_E1].ToString());
-                    lvi.SubItems.Add(val[CONST_E2].ToString());
-                    lvi.SubItems.Add(val[CONST_F1].ToString());
-                    lvi.SubItems.Add(val[CONST_G1].ToString());
-                    lvi.SubItems.Add(val[CONST_G2].ToString());
-                    lvi.SubItems.Add(val[CONST_H1].ToString());
-                    lvi.SubItems.Add(val[CONST_L1].ToString());
-                    lvi.SubItems.Add(val[CONST_BIKO].ToString());
+                    ListViewItem lvi = lV.Items.Add(val[CONST_DENPYONO]);
+                    lvi.SubItems.Add(val[CONST_SHAMEI]);
+                    lvi.SubItems.Add(val[CONST_TENMEI]);
+                    lvi.SubItems.Add(val[CONST_SHAMISECODE]);
+                    lvi.SubItems.Add(val[CONST_BUNRUICODE]);
+                    lvi.SubItems.Add(val[CONST_DENPYOKUBUN]);
+                    lvi.SubItems.Add(val[CONST_TORIHIKISAKICODE]);
+                    lvi.SubItems.Add(val[CONST_TORIHIKISAKIMEI1]);
+                    lvi.SubItems.Add(val[CONST_TORIHIKISAKIMEI2]);
+                    lvi.SubItems.Add(val[CONST_BIN]);
+                    lvi.SubItems.Add(val[CONST_D1]);
+                    lvi.SubItems.Add(val[CONST_D2]);
+                    lvi.SubItems.Add(val[CONST_E1]);
+                    lvi.SubItems.Add(val[CONST_E2]);
+                    lvi.SubItems.Add(val[CONST_F1]);
+                    lvi.SubItems.Add(val[CONST_G1]);
+                    lvi.SubItems.Add(val[CONST_G2]);
+                    lvi.SubItems.Add(val[CONST_H1]);
+                    lvi.SubItems.Add(val[CONST_L1]);
+                    lvi.SubItems.Add(val[CONST_BIKO]);
                     fstr = srdr.ReadLine();
                 }
                 srdr.Close();
@@ -245,7 +245,7 @@ namespace TouitsuProg
                     string[] val = fstr.Split(',');
                     if (selval != "")
                     {
-                        string valin = val[CONST_DENPYONO].ToString();
+                        string valin = val[CONST_DENPYONO];
                         if (valin.Length < selval.Length)
                         {
                             fstr = srdr.ReadLine();
@@ -261,22 +261,22 @@ namespace TouitsuProg
                         }
 
                     }
-                    ListViewItem lvi = lV.Items.Add(val[CONST_DENPYONO].ToString());
-                    lvi.SubItems.Add(val[CONST_SHOHINNAME].ToString());
-                    lvi.SubItems.Add(val[CONST_SHOHINCODE].ToString());
-                    lvi.SubItems.Add(val[CONST_IRISU].ToString());
-                    lvi.SubItems.Add(val[CONST_CASE].ToString());
-                    lvi.SubItems.Add(val[CONST_TANI].ToString());
+                    ListViewItem lvi = lV.Items.Add(val[CONST_DENPYONO]);
+                    lvi.SubItems.Add(val[CONST_SHOHINNAME]);
+                    lvi.SubItems.Add(val[CONST_SHOHINCODE]);
+                    lvi.SubItems.Add(val[CONST_IRISU]);
+                    lvi.SubItems.Add(val[CONST_CASE]);
+                    lvi.SubItems.Add(val[CONST_TANI]);
                     // These empty sub-items stand in for quantity, corrected quantity, 引合 and 区分.
                     // They keep each later value under its own column from setmeisaiheader.
                     lvi.SubItems.Add("");
                     lvi.SubItems.Add("");
                     lvi.SubItems.Add("");
                     lvi.SubItems.Add("");
-                    lvi.SubItems.Add(val[CONST_GENTANKA].ToString());
+                    lvi.SubItems.Add(val[CONST_GENTANKA]);
                     // This blank fills the 原価金額 column.
                     lvi.SubItems.Add("");
-                    lvi.SubItems.Add(val[CONST_URITANKA].ToString());
+                    lvi.SubItems.Add(val[CONST_URITANKA]);
                     // This blank fills the 売価金額 column.
                     lvi.SubItems.Add("");
                     fstr = srdr.ReadLine();
@@ -295,25 +295,25 @@ namespace TouitsuProg
             lV.Clear();
             string[] HeaderField = head.Split(',');
             lV.Columns.Add("グループ区分", 100, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_SHAMEI].ToString(), 150, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_TENMEI].ToString(), 100, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_SHAMISECODE].ToString(), 100, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_BUNRUICODE].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_DENPYOKUBUN].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_TORIHIKISAKICODE].ToString(), 100, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_TORIHIKISAKIMEI1].ToString(), 100, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_TORIHIKISAKIMEI2].ToString(), 100, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_BIN].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_D1].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_D2].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_E1].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_E2].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_F1].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_G1].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_G2].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_H1].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_L1].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_BIKO].ToString(), 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_SHAMEI], 150, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_TENMEI], 100, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_SHAMISECODE], 100, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_BUNRUICODE], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_DENPYOKUBUN], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_TORIHIKISAKICODE], 100, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_TORIHIKISAKIMEI1], 100, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_TORIHIKISAKIMEI2], 100, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_BIN], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_D1], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_D2], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_E1], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_E2], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_F1], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_G1], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_G2], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_H1], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_L1], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_BIKO], 50, HorizontalAlignment.Left);
             lV.HeaderStyle = ColumnHeaderStyle.Clickable;
             lV.View = System.Windows.Forms.View.Details;
             lV.LabelEdit = false;
@@ -359,26 +359,26 @@ namespace TouitsuProg
         {
             lV.Clear();
             string[] HeaderField = head.Split(',');
-            lV.Columns.Add(HeaderField[CONST_SHAMEI].ToString(), 150, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_TENMEI].ToString(), 100, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_SHAMISECODE].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_BUNRUICODE].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_DENPYOKUBUN].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_TORIHIKISAKICODE].ToString(), 100, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_TORIHIKISAKIMEI1].ToString(), 100, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_TORIHIKISAKIMEI2].ToString(), 100, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_BIN].ToString(), 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_SHAMEI], 150, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_TENMEI], 100, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_SHAMISECODE], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_BUNRUICODE], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_DENPYOKUBUN], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_TORIHIKISAKICODE], 100, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_TORIHIKISAKIMEI1], 100, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_TORIHIKISAKIMEI2], 100, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_BIN], 50, HorizontalAlignment.Left);
 
-            lV.Columns.Add(HeaderField[CONST_D1].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_D2].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_E1].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_E2].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_F1].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_G1].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_G2].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_H1].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_L1].ToString(), 50, HorizontalAlignment.Left);
-            lV.Columns.Add(HeaderField[CONST_BIKO].ToString(), 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_D1], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_D2], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_E1], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_E2], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_F1], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_G1], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_G2], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_H1], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_L1], 50, HorizontalAlignment.Left);
+            lV.Columns.Add(HeaderField[CONST_BIKO], 50, HorizontalAlignment.Left);
             lV.HeaderStyle = ColumnHeaderStyle.Clickable;
             lV.View = System.Windows.Forms.View.Details;
             lV.LabelEdit = false;
