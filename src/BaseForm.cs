@@ -152,21 +152,20 @@ namespace TouitsuProg
         public const int CONST_BIKOBAIKAKINGAKU = 52;
         protected const string ALL_INPUT_ERROR_CHECK_MESSAGE = "入力エラーがあります。\r\n修正した上で実行してください。";
         /// <summary>
-        /// Fills lV with header rows from the CSV file at dataDir. When selval is non-empty, only
+        /// Fills lV with header rows from the CSV file fn. When selval is non-empty, only
         /// rows whose slip number starts with selval are kept. An empty selval keeps every row.
         /// </summary>
-        public void dispHeaderData(ListView lV,string dataDir,string selval) {
+        public void dispHeaderData(ListView lV,string fn,string selval) {
             // Columns are rebuilt first, so the items added below line up with the 20 columns set
             // there.
             setheadheader(lV);
-            string tgtfn = dataDir;
             StreamReader srdr = null;
             string fstr = "";
-            if (File.Exists(tgtfn))
+            if (File.Exists(fn))
             {
                 // Encoding.Default is the system ANSI code page, so the file must be written in
                 // that encoding. writeRawTextLocal writes the same way.
-                srdr = new StreamReader(tgtfn, System.Text.Encoding.Default);
+                srdr = new StreamReader(fn, System.Text.Encoding.Default);
                 // The first line is the column header row, so it is read and thrown away.
                 fstr = srdr.ReadLine();
                 fstr = srdr.ReadLine();
@@ -230,14 +229,13 @@ namespace TouitsuProg
         /// Same reading, skipping and prefix filtering as dispHeaderData, but it fills the 14
         /// line-item columns instead.
         /// </summary>
-        public void dispMeisaiData(ListView lV,string dataDir,string selval) {
+        public void dispMeisaiData(ListView lV,string fn,string selval) {
             setmeisaiheader(lV);
-            string tgtfn = dataDir;
             StreamReader srdr = null;
             string fstr = "";
-            if (File.Exists(tgtfn))
+            if (File.Exists(fn))
             {
-                srdr = new StreamReader(tgtfn, System.Text.Encoding.Default);
+                srdr = new StreamReader(fn, System.Text.Encoding.Default);
                 fstr = srdr.ReadLine();
                 fstr = srdr.ReadLine();
                 while (fstr != "" && fstr != null)
