@@ -585,9 +585,7 @@ namespace TouitsuProg
         public bool isSeisu(string moji)
         {
             string s;
-            int dec_point;
             s = "0123456789";
-            dec_point = 0;
 
             if (moji == "") return false;
             for (int idx = 0; idx < moji.Length; idx++)

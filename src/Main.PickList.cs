@@ -765,10 +765,9 @@ namespace TouitsuProg
         {
             ListView lvo;
             ListView lvs;
-            string[] ssline = new string[60];
+            string[] ssline;
             string sSindx = "";
             string comma = "";
-            ListViewItem lvic;
 
             lvo = OutputListView;
             lvs = SaveListView;
@@ -833,7 +832,7 @@ namespace TouitsuProg
                     comma = ",";
                 }
 
-                lvic = lvs.Items.Add(sSindx);
+                lvs.Items.Add(sSindx);
 
             }
         }
@@ -848,8 +847,6 @@ namespace TouitsuProg
             W6002Shohin shoform;
 
             ListView lvo;
-            ListView lvs;
-            int sindx;
             int i;
             
             // A header auto selection is also edited with the header dialog.
@@ -858,7 +855,6 @@ namespace TouitsuProg
                 tokuform = new W6001Tokuisaki();
 
                 lvo = OutputListView;
-                lvs = SaveListView;
 
                 if (lvo.CheckedItems.Count == 0)
                 {
@@ -879,7 +875,6 @@ namespace TouitsuProg
 
                 if (tokuform.ShowDialog() == DialogResult.OK)
                 {
-                    sindx = lvo.CheckedItems[0].Index;
                     lvo.CheckedItems[0].SubItems[0].Text = tokuform.GroupKubunTextBox.Text;
                     lvo.CheckedItems[0].SubItems[1].Text = tokuform.ShameiTextBox.Text;
                     lvo.CheckedItems[0].SubItems[2].Text = tokuform.TenmeiTextBox.Text;
@@ -913,7 +908,6 @@ namespace TouitsuProg
                 shoform = new W6002Shohin();
 
                 lvo = OutputListView;
-                lvs = SaveListView;
 
                 if (lvo.CheckedItems.Count == 0)
                 {

@@ -30,7 +30,6 @@ namespace TouitsuProg
         {
             W6001Tokuisaki tokui;
             ListView retlistview;
-            ListView tmtlistview;
             int selitm;
             ListViewItem newlvi;
             int i;
@@ -39,7 +38,6 @@ namespace TouitsuProg
             {
                 tokui = new W6001Tokuisaki();
                 retlistview= OutputListView;
-                tmtlistview = SaveListView;
                 if (retlistview.CheckedItems.Count == 0)
                 {
                     MessageBox.Show("編集元の行にチェックを入れてください。");
@@ -113,7 +111,6 @@ namespace TouitsuProg
             {
                 W6002Shohin shohin = new W6002Shohin();
                 retlistview = OutputListView;
-                tmtlistview = SaveListView;
                 if (retlistview.CheckedItems.Count == 0)
                 {
                     MessageBox.Show("編集元の行にチェックを入れてください。");
@@ -187,7 +184,6 @@ namespace TouitsuProg
         {
             W6001Tokuisaki tokui ;
             ListView retlistview ;
-            ListView tmtlistview ;
             int selitm;
             ListViewItem newlvi ;
             int i;
@@ -196,7 +192,6 @@ namespace TouitsuProg
             {
                 tokui = new W6001Tokuisaki();
                 retlistview = OutputListView;
-                tmtlistview = SaveListView;
                 tokui.GroupKubunTextBox.Text = "";
                 tokui.ShameiTextBox.Text = "";
                 tokui.TenmeiTextBox.Text = "";
@@ -265,7 +260,6 @@ namespace TouitsuProg
             {
                 W6002Shohin shohin = new W6002Shohin();
                 retlistview = OutputListView;
-                tmtlistview = SaveListView;
                 shohin.GroupKubunTextBox.Text = "";
                 shohin.ShohinNameTextBox.Text = "";
                 shohin.ShohinCodeTextBox.Text = "";

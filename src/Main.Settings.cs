@@ -921,8 +921,7 @@ namespace TouitsuProg
         private void SentakuButton_Click(object sender, EventArgs e)
         {
             W1003Ichiran w1003 = new W1003Ichiran();
-            w1003.Tag = dataDir;//データ保管ディレクトリ
-            // Tag is overwritten here, so the list window receives "H," plus the header list file
+            // The list window receives "H," plus the header list file
             // path. On return it holds the chosen line, or null or empty when nothing was chosen.
             w1003.Tag = "H," + dataDir + "\\" + HEADER_ICHIRAN_FILE;
             string newhyoji = "";

@@ -305,7 +305,7 @@ namespace TouitsuProg
             System.IO.StreamReader sr = null;
             try
             {
-                string[] splitDatas = new string[200];
+                string[] splitDatas;
                 // The array is emptied before reading, so a failed or partial read leaves only the
                 // rows loaded before the failure.
                 arrayClear();
@@ -315,7 +315,6 @@ namespace TouitsuProg
                 // This first line is read only to be discarded; see the next ReadLine.
                 string line = sr.ReadLine();
                 int currentNum = 0;
-                int kakuninNum = 0;
                 arraynumber = 0;
 
                 // The first ReadLine result is overwritten here, so the first line of the file is
@@ -323,13 +322,12 @@ namespace TouitsuProg
                 // management number.
                 line = sr.ReadLine();
 
-                string kanriNo = line;
                 // If the file has no second line, line is null, Split throws, and the catch shows
                 // the read-failure message. Each data line must also have at least 53
                 // comma-separated columns (indexes 0 to 52), or the indexing below throws and is
                 // caught the same way. Values containing commas are not handled, because Split
                 // does no quoting.
-                splitDatas = kanriNo.Split(',');
+                splitDatas = line.Split(',');
                 strCurrentKanriNo = splitDatas[CONST_DENPYOKANRINO];
                 intCurrentArrayNo = 0;
                 string bef_kanriNo = splitDatas[CONST_DENPYOKANRINO];
@@ -346,8 +344,7 @@ namespace TouitsuProg
                         return;
                     }
 
-                    string src = line;
-                    splitDatas = src.Split(',');
+                    splitDatas = line.Split(',');
                     // A line is stored only while its first column equals the management number of
                     // the slip being read. Otherwise the else branch moves to the next block
                     // without consuming the line.
@@ -434,7 +431,6 @@ namespace TouitsuProg
 
                         currentNum++;
                         arraynumber++;
-                        kakuninNum++;
 
                         line = sr.ReadLine();
                     }
@@ -636,7 +632,7 @@ namespace TouitsuProg
             System.IO.StreamReader sr = null;
             try
             {
-                string[] splitDatas = new string[200];
+                string[] splitDatas;
                 //Shift-JISで開く
                 sr = new System.IO.StreamReader(fn,
                                 System.Text.Encoding.Default);
@@ -651,8 +647,7 @@ namespace TouitsuProg
                 // Detail rows beyond the lines read keep their previous text.
                 while (line != "" && line != null && currentNum < ShohinGyo)
                 {
-                    string src = line;
-                    splitDatas = src.Split(',');
+                    splitDatas = line.Split(',');
 
                     // The header fields are filled from the first data line only.
                     if (currentNum == 0)

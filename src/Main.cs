@@ -581,7 +581,6 @@ namespace TouitsuProg
 				string sTemp2 = "";
 
 				double ddum = 0;
-				string roundx = "";
 
 
 				if (((TextBox)sender).Parent.Controls["GentankaTextBox"].Text == "")
@@ -617,10 +616,9 @@ namespace TouitsuProg
 					// 70.00000000000001, which would ceil to 71 without this step but gives 70
 					// with it.
 					ddum = System.Math.Round(ddum, 8, MidpointRounding.AwayFromZero);
-					roundx = round;
 					// "1" rounds down, "2" rounds up and "3" rounds half away from zero. Any other
 					// setting leaves 0 in the amount.
-					switch (roundx)
+					switch (round)
 					{
 						case "1":
 							//切捨て
@@ -670,8 +668,7 @@ namespace TouitsuProg
 							double dDummy = 0;
 
 							ddum = System.Math.Round(ddum, 8, MidpointRounding.AwayFromZero);
-							roundx = round;
-							switch (roundx)
+							switch (round)
 							{
 								case "1":
 									//切捨て
