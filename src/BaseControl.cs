@@ -156,7 +156,7 @@ namespace TouitsuProg
 
             //文字列を3バイトずつ処理して数値化、バイト型に変換
 
-            int len = (int)s.Length / 3;
+            int len = s.Length / 3;
 
             //出力
             for (var i = 0; i < len; i++)

@@ -379,7 +379,7 @@ namespace TouitsuProg
                 {
                     denp1 = denp0;
                     //明細単位でチェック
-                    if (teiseigo_suryo == (double)0)
+                    if (teiseigo_suryo == 0)
                     {
                         // Quantities are doubles compared with exact equality, so a summed value
                         // such as 0.1 + 0.2 differs from a stated 0.3 and is reported.
@@ -399,18 +399,18 @@ namespace TouitsuProg
                     }
                     gyo1 = 0;
 
-                    genkakingaku = (int)0;
-                    bikou_baikakingaku = (int)0;
-                    suryo = (double)0;
-                    teiseigo_suryo = (double)0;
+                    genkakingaku = 0;
+                    bikou_baikakingaku = 0;
+                    suryo = 0;
+                    teiseigo_suryo = 0;
 
-                    goukeigenkakingaku = (int)0;
-                    goukeibaikakingaku = (int)0;
-                    goukeisuryo = (double)0;
+                    goukeigenkakingaku = 0;
+                    goukeibaikakingaku = 0;
+                    goukeisuryo = 0;
 
-                    teiseigo_genkakingaku = (int)0;
-                    teiseigo_baikakingaku = (int)0;
-                    teiseigo_suryogoukei = (double)0;
+                    teiseigo_genkakingaku = 0;
+                    teiseigo_baikakingaku = 0;
+                    teiseigo_suryogoukei = 0;
 
                     // Header totals are taken from the first record of each new slip; totals on
                     // later records of the same slip are ignored.
@@ -435,7 +435,7 @@ namespace TouitsuProg
                 gyo1 += 1;
             }
             //明細単位でチェック
-            if (teiseigo_suryo == (double)0)
+            if (teiseigo_suryo == 0)
             {
                 if (genkakingaku != goukeigenkakingaku || bikou_baikakingaku != goukeibaikakingaku || suryo != goukeisuryo)
                 {
