@@ -19,7 +19,7 @@ namespace TouitsuProg
         {
             StreamReader sr;
             ListView lvi;
-            ListView lvo;
+            ListView lvr;
             string sLine;
             string[] sData;
             string[] sWork=new string[2];
@@ -42,11 +42,11 @@ namespace TouitsuProg
                 sr = new StreamReader(ChikusekiTextBox.Text, System.Text.Encoding.Default);
                 // 得意先データ行の場合の処理
                 lvi = InputListView;
-                lvo = ReadListView;
+                lvr = ReadListView;
                 setheadheaderS(lvi);
-                setsaveheader(lvo);
+                setsaveheader(lvr);
                 lvi.CheckBoxes = true;
-                lvo.CheckBoxes = true;
+                lvr.CheckBoxes = true;
                 // Skip header
                 sLine = sr.ReadLine();
                 // The first line is a title row and is dropped. Reading stops at end of file or at
@@ -88,7 +88,7 @@ namespace TouitsuProg
                         lvic.SubItems.Add(sData[CONST_BIKO]);
                         // ReadListView gets a line only when InputListView gets a row, which keeps
                         // their indexes the same.
-                        lvo.Items.Add(sLine);
+                        lvr.Items.Add(sLine);
                     }
                     sLine = sr.ReadLine();
                 }
@@ -99,11 +99,11 @@ namespace TouitsuProg
                 sr = new StreamReader(ChikusekiTextBox.Text, System.Text.Encoding.Default);
                 // 商品データ行の場合の処理
                 lvi = InputListView;
-                lvo = ReadListView;
+                lvr = ReadListView;
                 setmeisaiheaderS(lvi);
-                setsaveheader(lvo);
+                setsaveheader(lvr);
                 lvi.CheckBoxes = true;
-                lvo.CheckBoxes = true;
+                lvr.CheckBoxes = true;
                 sLine = sr.ReadLine();
                 sLine = sr.ReadLine();
 
@@ -126,7 +126,7 @@ namespace TouitsuProg
                     lvic.SubItems.Add(sData[CONST_GENKAKINGAKU]);
                     lvic.SubItems.Add(sData[CONST_URITANKA]);
                     lvic.SubItems.Add(sData[CONST_BIKOBAIKAKINGAKU]);
-                    lvo.Items.Add(sLine);
+                    lvr.Items.Add(sLine);
                     sLine = sr.ReadLine();
                 }
                 sr.Close();
@@ -149,7 +149,7 @@ namespace TouitsuProg
             ListViewItem lvic;
             int iadd = 0;
             int sindx;
-            bool sindxq=false;
+            bool sounyu=false;
             int j;
             int k;
 
@@ -175,11 +175,11 @@ namespace TouitsuProg
             // choice after the first row.
             if (lvo.CheckedItems.Count == 0)
             {
-                sindxq = false;
+                sounyu = false;
             }
             else
             {
-                sindxq = true;
+                sounyu = true;
             }
 
             if (HeaderRadioButton.Checked)
@@ -195,7 +195,7 @@ namespace TouitsuProg
                         lvo.CheckBoxes = true;
                         lvs.CheckBoxes = true;
                     }
-                    if ( sindxq == false )
+                    if ( sounyu == false )
                     {
                         // The first cell is left empty, which makes the view columns one position
                         // to the right of InputListView. Column 0 maps to field 8 in
@@ -261,7 +261,7 @@ namespace TouitsuProg
                         lvo.CheckBoxes = true;
                         lvs.CheckBoxes = true;
                     }
-                    if (sindxq == false)
+                    if (sounyu == false)
                     {
                         lvic = lvo.Items.Add("");
                         // Detail rows carry 13 columns plus the empty first cell, which is 14 in
@@ -312,7 +312,7 @@ namespace TouitsuProg
                 lvi.Items[i].Checked = false;
             }
 
-            if (!sindxq)
+            if (!sounyu)
             {
                 MessageBox.Show("最終行に追加しました。");
             }
@@ -459,7 +459,7 @@ namespace TouitsuProg
         {
             const int BAITAI = 8;
             StreamReader sr;
-            ListView lvi;
+            ListView lvo;
             ListView lvs;
             string sLine;
             string[] sData;
@@ -475,13 +475,13 @@ namespace TouitsuProg
 
                 sr = new StreamReader(dataDir + "\\" + MEISAI_ICHIRAN_FILE, System.Text.Encoding.Default);
                 // 商品データ行の場合の処理
-                lvi = OutputListView;
+                lvo = OutputListView;
                 lvs = SaveListView;
                 InputListView.Clear();
                 ChikusekiTextBox.Text = "";
-                setmeisaiheader(lvi);
+                setmeisaiheader(lvo);
                 setsaveheader(lvs);
-                lvi.CheckBoxes = true;
+                lvo.CheckBoxes = true;
                 lvs.CheckBoxes = true;
                 // Skip header
                 sLine = sr.ReadLine();
@@ -491,7 +491,7 @@ namespace TouitsuProg
                 {
                     sData = sLine.Split(',');
 
-                    lvic = lvi.Items.Add(sData[BAITAI]);
+                    lvic = lvo.Items.Add(sData[BAITAI]);
                     lvic.SubItems.Add(sData[CONST_SHOHINNAME]);
                     lvic.SubItems.Add(sData[CONST_SHOHINCODE]);
                     lvic.SubItems.Add(sData[CONST_IRISU]);
@@ -766,7 +766,7 @@ namespace TouitsuProg
             ListView lvo;
             ListView lvs;
             string[] ssline;
-            string sSindx = "";
+            string sLine = "";
             string comma = "";
 
             lvo = OutputListView;
@@ -777,7 +777,7 @@ namespace TouitsuProg
             for (int i = 0; i < lvo.Items.Count; i++)
             {
                 ssline = new string[CHIKUSEKIDATAGYO];
-                sSindx = "";
+                sLine = "";
                 comma = "";
 
                 // The header layout serves both header modes, as in the row edit handlers.
@@ -828,11 +828,11 @@ namespace TouitsuProg
                 // set reads ",,,,,,,,X,,,...".
                 for (int j = 0; j < CHIKUSEKIDATAGYO; j++)
                 {
-                    sSindx += comma + ssline[j];
+                    sLine += comma + ssline[j];
                     comma = ",";
                 }
 
-                lvs.Items.Add(sSindx);
+                lvs.Items.Add(sLine);
 
             }
         }

@@ -40,15 +40,15 @@ namespace TouitsuProg
         public void readYoshiki(string fn)
         {
 
-            StreamReader StreamReader = null;
+            StreamReader sr = null;
 
             // Encoding.Default is the system ANSI code page, so the format file must be in that
             // encoding. updateYoshiki writes it back the same way.
-            StreamReader = new StreamReader(fn, Encoding.Default);
-            while (StreamReader.EndOfStream == false)
+            sr = new StreamReader(fn, Encoding.Default);
+            while (sr.EndOfStream == false)
             {
                 //１行ずつに読み込む
-                string yoshiki = StreamReader.ReadLine();
+                string yoshiki = sr.ReadLine();
                 //データを分ける。
                 string[] data = yoshiki.Split(',');
 
@@ -83,7 +83,7 @@ namespace TouitsuProg
 
             }
             //ファイルを閉じる
-            StreamReader.Close();
+            sr.Close();
         }
         /// <summary>
         /// Rewrites the format file in place, putting the adjustment panel's printer, paper and
@@ -101,19 +101,19 @@ namespace TouitsuProg
             }
             else
             {
-                StreamReader StreamReader = null;
+                StreamReader sr = null;
                 // Counts the lines buffered so far. Every line of the file goes into youshikiteigi
                 // before the file is reopened for writing, so that array must hold at least as
                 // many entries as the file has lines.
-                int emptyyoshikicount = 0;
+                int yoshikicount = 0;
 
                 // The whole file is read and closed before the StreamWriter truncates it. Writing
                 // while reading the same path would lose the contents.
-                StreamReader = new StreamReader(fn, Encoding.Default);
-                while (StreamReader.EndOfStream == false)
+                sr = new StreamReader(fn, Encoding.Default);
+                while (sr.EndOfStream == false)
                 {
                     //１行ずつに読み込む
-                    string yoshiki = StreamReader.ReadLine();
+                    string yoshiki = sr.ReadLine();
                     //データを分ける。
                     string[] data = yoshiki.Split(',');
 
@@ -145,12 +145,12 @@ namespace TouitsuProg
                             // This rebuilds the line from its fields with commas. For example,
                             // fields HEADER,a,b,P,A4 come back as the same five values joined,
                             // with only P and A4 replaced.
-                            string syugo = "";
+                            string com = "";
                             yoshiki = "";
                             for (int i = 0; i < data.Length; ++i)
                             {
-                                yoshiki = yoshiki + syugo + data[i];
-                                syugo = ",";
+                                yoshiki = yoshiki + com + data[i];
+                                com = ",";
                             }
                         }
                         else
@@ -196,25 +196,25 @@ namespace TouitsuProg
                         }
 
 
-                        string syugo = "";
+                        string com = "";
                         yoshiki = "";
                         for (int i = 0; i < data.Length; ++i)
                         {
-                            yoshiki = yoshiki + syugo + data[i];
-                            syugo = ",";
+                            yoshiki = yoshiki + com + data[i];
+                            com = ",";
                         }
                     }
                     // Every line, changed or not, is buffered in file order, so the rewrite keeps
                     // all the other definition lines.
-                    youshikiteigi[emptyyoshikicount++] = yoshiki;
+                    youshikiteigi[yoshikicount++] = yoshiki;
                 }
                 //ファイルを閉じる
-                StreamReader.Close();
+                sr.Close();
 
-                // false truncates the file. Only emptyyoshikicount lines are written, so stale
+                // false truncates the file. Only yoshikicount lines are written, so stale
                 // entries left in youshikiteigi from an earlier, longer file are not written.
                 StreamWriter sw = new StreamWriter(fn, false, Encoding.Default);
-                for (int i = 0; i < emptyyoshikicount; ++i)
+                for (int i = 0; i < yoshikicount; ++i)
                 {
                     sw.Write(youshikiteigi[i]);
                     sw.Write(sw.NewLine);
@@ -416,7 +416,7 @@ namespace TouitsuProg
             {
                 printfunction = 1;
             }
-            int flag = 0;
+            int outValue = 0;
             if (RenzokushiRadioButton.Checked)
             {
                 strFormatFile = curDir + "\\" + FormatFilenameRTextBox.Text;
@@ -442,10 +442,10 @@ namespace TouitsuProg
             else
             {
                 pfn.openSesami("GOMA");
-                flag = pfn.printControl(printfunction, strFormatFile, strDataFile, "", "", "", 0, strPrintername, strPrintPapersize);
+                outValue = pfn.printControl(printfunction, strFormatFile, strDataFile, "", "", "", 0, strPrintername, strPrintPapersize);
                 File.Delete(strDataFile);
 
-                if (flag != 0)
+                if (outValue != 0)
                 {
                     string errmsg = pfn.getErrorMessage();
                     // An empty error message falls back to a fixed message about the print
@@ -886,12 +886,12 @@ namespace TouitsuProg
                 for (int i = 0; i < lV.Items.Count; ++i)
                 {
 
-                    int zenguritu = gamens;
-                    int juchurituchu = gamens2;
+                    int gamencol = gamens;
+                    int gamencol2 = gamens2;
                     sameflag = false;
                     for (int j = startcol; j <= endcol; ++j)
                     {
-                        if (lV.Items[i].SubItems[zenguritu++].Text != data[j])
+                        if (lV.Items[i].SubItems[gamencol++].Text != data[j])
                         {
                             // sameflag true means this row differs, so the next row is checked.
                             sameflag = true;
@@ -902,7 +902,7 @@ namespace TouitsuProg
                     {
                         for (int j = startcol2; j <= endcol2; ++j)
                         {
-                            if (lV.Items[i].SubItems[juchurituchu++].Text != data[j])
+                            if (lV.Items[i].SubItems[gamencol2++].Text != data[j])
                             {
                                 sameflag = true;
                                 break;

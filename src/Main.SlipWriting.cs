@@ -15,8 +15,8 @@ namespace TouitsuProg
 
             // Slip type 6 always prints with mode 1, whatever printfunction holds; every other
             // type uses the configured mode.
-            int OKart = printfunction;
-            if (denpyotype == 6) OKart = 1;
+            int printmode = printfunction;
+            if (denpyotype == 6) printmode = 1;
 
             int outValue = 0;
             // The continuous-form radio and the cut-sheet option each have their own format file,
@@ -52,7 +52,7 @@ namespace TouitsuProg
                 pfn.openSesami("GOMA");
                 // A return value of 0 means success. Any other value is treated as a failure, and
                 // the reason comes from getErrorMessage.
-                outValue = pfn.printControl(OKart, strFormatFile, strDataFile, "", "", "", 0, strPrintername, strPrintPapersize);
+                outValue = pfn.printControl(printmode, strFormatFile, strDataFile, "", "", "", 0, strPrintername, strPrintPapersize);
 
                 //印刷時データファイルを削除する
                 File.Delete(strDataFile);

@@ -526,7 +526,7 @@ namespace TouitsuProg
 		{
 			//数量・単価の変更時に金額を計算する
 
-			string sTemp = "";
+			string suryo = "";
 
 			// A lone sign or point is a number still being typed, so the calculation waits quietly
 			// instead of showing an error.
@@ -554,7 +554,7 @@ namespace TouitsuProg
 			// A corrected quantity takes precedence over the original quantity.
 			if (((TextBox)sender).Parent.Controls["TeiseigoSuryoTextBox"].Text != "")
 			{
-				sTemp = ((TextBox)sender).Parent.Controls["TeiseigoSuryoTextBox"].Text;
+				suryo = ((TextBox)sender).Parent.Controls["TeiseigoSuryoTextBox"].Text;
 			}
 			else
 			{
@@ -565,22 +565,22 @@ namespace TouitsuProg
 					((TextBox)sender).Parent.Controls["GenkakingakuTextBox"].Text = "";
 					return;
 				}
-				sTemp = ((TextBox)sender).Parent.Controls["SuryoTextBox"].Text;
+				suryo = ((TextBox)sender).Parent.Controls["SuryoTextBox"].Text;
 			}
-			if (!isNumeric(sTemp))
+			if (!isNumeric(suryo))
 			{
 				MessageBox.Show("数量が数字でありません。");
 			}
-			else if (!checkValueLimit(denpyotype, "数量", double.Parse(sTemp)))
+			else if (!checkValueLimit(denpyotype, "数量", double.Parse(suryo)))
 			{
 				MessageBox.Show("数量の値が許容範囲外です。自動計算を中止します。");
 			}
 			else
 			{
 
-				string sTemp2 = "";
+				string tanka = "";
 
-				double ddum = 0;
+				double kingaku = 0;
 
 
 				if (((TextBox)sender).Parent.Controls["GentankaTextBox"].Text == "")
@@ -589,51 +589,51 @@ namespace TouitsuProg
 				}
 				else
 				{
-					sTemp2 = ((TextBox)sender).Parent.Controls["GentankaTextBox"].Text;
-					if (!isNumeric(sTemp2))
+					tanka = ((TextBox)sender).Parent.Controls["GentankaTextBox"].Text;
+					if (!isNumeric(tanka))
 					{
 						MessageBox.Show("単価が数字でありません。");
 						// An error in the cost part returns before the retail amount is computed.
 						return;
 					}
-					if (!checkValueLimit(denpyotype, "単価", double.Parse(sTemp2)))
+					if (!checkValueLimit(denpyotype, "単価", double.Parse(tanka)))
 					{
 						MessageBox.Show("単価の値が許容範囲外です。自動計算を中止します。");
 						return;
 					}
-					ddum = double.Parse(sTemp2) * double.Parse(sTemp);
+					kingaku = double.Parse(tanka) * double.Parse(suryo);
 
-					if (!checkValueLimit(denpyotype, "金額", ddum))
+					if (!checkValueLimit(denpyotype, "金額", kingaku))
 					{
 						MessageBox.Show("金額の値が許容範囲外です。自動計算を中止します。");
 						return;
 					}
 
-					double dDummy = 0;
+					double marumeKingaku = 0;
 
 					// The product is first rounded to 8 places so that binary float noise does not
 					// push the result past a whole number. For example, 0.7 * 100 gives
 					// 70.00000000000001, which would ceil to 71 without this step but gives 70
 					// with it.
-					ddum = System.Math.Round(ddum, 8, MidpointRounding.AwayFromZero);
+					kingaku = System.Math.Round(kingaku, 8, MidpointRounding.AwayFromZero);
 					// "1" rounds down, "2" rounds up and "3" rounds half away from zero. Any other
 					// setting leaves 0 in the amount.
 					switch (round)
 					{
 						case "1":
 							//切捨て
-							dDummy = System.Math.Floor(ddum);
+							marumeKingaku = System.Math.Floor(kingaku);
 							break;
 						case "2":
 							//切上げ
-							dDummy = System.Math.Ceiling(ddum);
+							marumeKingaku = System.Math.Ceiling(kingaku);
 							break;
 						case "3":
 							//四捨五入
-							dDummy = System.Math.Round(ddum, 0, MidpointRounding.AwayFromZero);
+							marumeKingaku = System.Math.Round(kingaku, 0, MidpointRounding.AwayFromZero);
 							break;
 					}
-					((TextBox)sender).Parent.Controls["GenkakingakuTextBox"].Text = dDummy.ToString();
+					((TextBox)sender).Parent.Controls["GenkakingakuTextBox"].Text = marumeKingaku.ToString();
 
 				}
 
@@ -644,46 +644,46 @@ namespace TouitsuProg
 				}
 				else
 				{
-					sTemp2 = ((TextBox)sender).Parent.Controls["UritankaTextBox"].Text;
+					tanka = ((TextBox)sender).Parent.Controls["UritankaTextBox"].Text;
 					// Unlike the cost part, errors here only show a message, and the method then
 					// ends on its own.
-					if (!isNumeric(sTemp2))
+					if (!isNumeric(tanka))
 					{
 						MessageBox.Show("単価が数字でありません。");
 					}
-					else if (!checkValueLimit(denpyotype, "単価", double.Parse(sTemp2)))
+					else if (!checkValueLimit(denpyotype, "単価", double.Parse(tanka)))
 					{
 						MessageBox.Show("単価の値が許容範囲外です。自動計算を中止します。");
 					}
 					else
 					{
-						ddum = double.Parse(sTemp2) * double.Parse(sTemp);
+						kingaku = double.Parse(tanka) * double.Parse(suryo);
 
-						if (!checkValueLimit(denpyotype, "金額", ddum))
+						if (!checkValueLimit(denpyotype, "金額", kingaku))
 						{
 							MessageBox.Show("金額の値が許容範囲外です。自動計算を中止します。");
 						}
 						else
 						{
-							double dDummy = 0;
+							double marumeKingaku = 0;
 
-							ddum = System.Math.Round(ddum, 8, MidpointRounding.AwayFromZero);
+							kingaku = System.Math.Round(kingaku, 8, MidpointRounding.AwayFromZero);
 							switch (round)
 							{
 								case "1":
 									//切捨て
-									dDummy = System.Math.Floor(ddum);
+									marumeKingaku = System.Math.Floor(kingaku);
 									break;
 								case "2":
 									//切上げ
-									dDummy = System.Math.Ceiling(ddum);
+									marumeKingaku = System.Math.Ceiling(kingaku);
 									break;
 								case "3":
 									//四捨五入
-									dDummy = System.Math.Round(ddum, 0, MidpointRounding.AwayFromZero);
+									marumeKingaku = System.Math.Round(kingaku, 0, MidpointRounding.AwayFromZero);
 									break;
 							}
-							((TextBox)sender).Parent.Controls["BikoBaikakingakuTextBox"].Text = dDummy.ToString();
+							((TextBox)sender).Parent.Controls["BikoBaikakingakuTextBox"].Text = marumeKingaku.ToString();
 						}
 					}
 
