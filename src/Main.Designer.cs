@@ -1377,7 +1377,7 @@ namespace TouitsuProg
             this.Youshisize1ComboBox.Name = "Youshisize1ComboBox";
             this.Youshisize1ComboBox.Size = new System.Drawing.Size(200, 20);
             this.Youshisize1ComboBox.TabIndex = 1;
-            this.Youshisize1ComboBox.Click += new System.EventHandler(this.Youshisize1ComboBox_Click_1);
+            this.Youshisize1ComboBox.Click += new System.EventHandler(this.Youshisize1ComboBox_Click);
             // 
             // groupBox4
             // 

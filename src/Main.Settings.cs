@@ -360,7 +360,7 @@ namespace TouitsuProg
 
             if (w1209.ShowDialog() == DialogResult.OK)
             {
-                DateTime storedate = w1209.SelectionDateString2;
+                DateTime storedate = w1209.SelectionDate;
                 // The year is kept as two digits. For example, a year ending in 07 is stored as
                 // "07".
                 NouhinNenTextBox.Text = storedate.ToString("yy");
@@ -548,7 +548,7 @@ namespace TouitsuProg
 
             if (w1209.ShowDialog() == DialogResult.OK)
             {
-                DateTime storedate = w1209.SelectionDateString2;
+                DateTime storedate = w1209.SelectionDate;
                 // For slip type 6, the second calendar fills BunruiTextBox with a full yyyy/MM/dd
                 // date instead of the three two-digit fields.
                 if (denpyotype == 6)
@@ -793,7 +793,7 @@ namespace TouitsuProg
             }
         }
 
-        private void Youshisize1ComboBox_Click_1(object sender, EventArgs e)
+        private void Youshisize1ComboBox_Click(object sender, EventArgs e)
         {
 
 

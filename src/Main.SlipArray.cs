@@ -756,7 +756,7 @@ namespace TouitsuProg
             {
                 // The order year is written as two digits ("yy"). For example, 2024-03-05 gives
                 // "24", "03" and "05".
-                DateTime dt = Form.SelectionDateString2;
+                DateTime dt = Form.SelectionDate;
                 // 発注年
                 NenTextBox.Text = dt.ToString("yy");
                 // 発注月

@@ -23,7 +23,7 @@ namespace TouitsuProg
         /// <summary>
         /// 選択日
         /// </summary>
-        public DateTime SelectionDateString2
+        public DateTime SelectionDate
         {
             get { return MonthCalendar1.SelectionStart; }
         }
