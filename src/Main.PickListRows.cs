@@ -361,7 +361,7 @@ namespace TouitsuProg
             if (screenrecords[0].TeiseigoBaikakingakuGoukei.Trim().Length != 0) teiseigo_baikakingaku = int.Parse(screenrecords[0].TeiseigoBaikakingakuGoukei);
             if (screenrecords[0].TeiseigoSuryoGoukei.Trim().Length != 0) teiseigo_suryogoukei = double.Parse(screenrecords[0].TeiseigoSuryoGoukei);
 
-            //一币EGの伝票番号を初期値とする
+            //一件目の伝票番号を初期値とする
             String denp0 = screenrecords[0].DenpyoKanriNo;
             String denp1 = screenrecords[0].DenpyoKanriNo;
 

@@ -77,11 +77,11 @@ namespace TouitsuProg
                 if (checkControlChar(TeiseiYesTextBox.Text)) return false;
                 // 訂正NO
                 if (checkControlChar(TeiseiNoTextBox.Text)) return false;
-                // 実努品年
+                // 実納品年
                 if (checkControlChar(JitsuNouhinNenTextBox.Text)) return false;
-                // 実努品月
+                // 実納品月
                 if (checkControlChar(JitsuNouhinTukiTextBox.Text)) return false;
-                // 実努品日
+                // 実納品日
                 if (checkControlChar(JitsuNouhinDayTextBox.Text)) return false;
 
                 // ここから明細
@@ -265,7 +265,7 @@ namespace TouitsuProg
                 screenrecords[i].Biko = "";
                 screenrecords[i].TeiseiYes = "";
                 screenrecords[i].TeiseiNo = "";
-                // 実努品
+                // 実納品
                 screenrecords[i].JitsuNouhinNen = "";
                 screenrecords[i].JitsuNouhinTuki = "";
                 screenrecords[i].JitsuNouhinDay = "";
