@@ -528,23 +528,21 @@ namespace TouitsuProg
                                 // goes in one of five extra columns at the end of the line. For
                                 // example, "12.5" becomes "12" here and "5" in the trailing
                                 // column.
-                                String str = SuryoGoukeiTextBox.Text;
                                 // A value with no "." yields a one-element array. Its trailing
                                 // column is then written empty.
-                                String[] str2 = str.Split('.');
+                                String[] suryoGoukeiSplit = SuryoGoukeiTextBox.Text.Split('.');
                                 if (kubun == "PRINT") {
-                                    sw.Write(str2[0]);
+                                    sw.Write(suryoGoukeiSplit[0]);
                                 }
                                 else
                                 {
                                     sw.Write(SuryoGoukeiTextBox.Text);
                                 }
                                 sw.Write(',');
-                                str = TeiseigoSuryoGoukeiTextBox.Text;
-                                String[] str3 = str.Split('.');
+                                String[] teiseigoSuryoGoukeiSplit = TeiseigoSuryoGoukeiTextBox.Text.Split('.');
                                 if (kubun == "PRINT")
                                 {
-                                    sw.Write(str3[0]);
+                                    sw.Write(teiseigoSuryoGoukeiSplit[0]);
                                 }
                                 else
                                 {
@@ -582,22 +580,20 @@ namespace TouitsuProg
                                 sw.Write(ChumonMeisais[j].TaniTextBox.Text);
                                 sw.Write(',');
 
-                                str = ChumonMeisais[j].SuryoTextBox.Text;
-                                String[] str4 = str.Split('.');
+                                String[] suryoSplit = ChumonMeisais[j].SuryoTextBox.Text.Split('.');
                                 if (kubun == "PRINT")
                                 {
-                                    sw.Write(str4[0]);
+                                    sw.Write(suryoSplit[0]);
                                 }
                                 else
                                 {
                                     sw.Write(ChumonMeisais[j].SuryoTextBox.Text);
                                 }
                                 sw.Write(',');
-                                str = ChumonMeisais[j].TeiseigoSuryoTextBox.Text;
-                                String[] str5 = str.Split('.');
+                                String[] teiseigoSuryoSplit = ChumonMeisais[j].TeiseigoSuryoTextBox.Text.Split('.');
                                 if (kubun == "PRINT")
                                 {
-                                    sw.Write(str5[0]);
+                                    sw.Write(teiseigoSuryoSplit[0]);
                                 }
                                 else
                                 {
@@ -609,11 +605,10 @@ namespace TouitsuProg
                                 sw.Write(ChumonMeisais[j].KubunTextBox.Text);
                                 sw.Write(',');
 
-                                str = ChumonMeisais[j].GentankaTextBox.Text;
-                                String[] str6 = str.Split('.');
+                                String[] gentankaSplit = ChumonMeisais[j].GentankaTextBox.Text.Split('.');
                                 if (kubun == "PRINT")
                                 {
-                                    sw.Write(str6[0]);
+                                    sw.Write(gentankaSplit[0]);
                                 }
                                 else
                                 {
@@ -638,44 +633,44 @@ namespace TouitsuProg
                                     // A value with more than one "." fails this test. Its
                                     // fractional column is left empty, and only the text before
                                     // the first "." appears in the main column.
-                                    if (str2.Length == 2)
+                                    if (suryoGoukeiSplit.Length == 2)
                                     {
-                                        sw.Write(str2[1]);
+                                        sw.Write(suryoGoukeiSplit[1]);
                                     } else
                                     {
                                         sw.Write("");
                                     }
                                     sw.Write(',');
-                                    if (str3.Length == 2)
+                                    if (teiseigoSuryoGoukeiSplit.Length == 2)
                                     {
-                                        sw.Write(str3[1]);
+                                        sw.Write(teiseigoSuryoGoukeiSplit[1]);
                                     }
                                     else
                                     {
                                         sw.Write("");
                                     }
                                     sw.Write(',');
-                                    if (str4.Length == 2)
+                                    if (suryoSplit.Length == 2)
                                     {
-                                        sw.Write(str4[1]);
+                                        sw.Write(suryoSplit[1]);
                                     }
                                     else
                                     {
                                         sw.Write("");
                                     }
                                     sw.Write(',');
-                                    if (str5.Length == 2)
+                                    if (teiseigoSuryoSplit.Length == 2)
                                     {
-                                        sw.Write(str5[1]);
+                                        sw.Write(teiseigoSuryoSplit[1]);
                                     }
                                     else
                                     {
                                         sw.Write("");
                                     }
                                     sw.Write(',');
-                                    if (str6.Length == 2)
+                                    if (gentankaSplit.Length == 2)
                                     {
-                                        sw.Write(str6[1]);
+                                        sw.Write(gentankaSplit[1]);
                                     }
                                     else
                                     {
@@ -800,21 +795,19 @@ namespace TouitsuProg
                     sw.Write(screenrecords[j].L1 + ",");
 
 
-                    String str = screenrecords[j].SuryoGoukei;
-                    String[] str2 = str.Split('.');
+                    String[] suryoGoukeiSplit = screenrecords[j].SuryoGoukei.Split('.');
                     if (kubun == "PRINT")
                     {
-                        sw.Write(str2[0] + ",");
+                        sw.Write(suryoGoukeiSplit[0] + ",");
                     }
                     else
                     {
                         sw.Write(screenrecords[j].SuryoGoukei + ",");
                     }
-                    str = screenrecords[j].TeiseigoSuryoGoukei;
-                    String[] str3 = str.Split('.');
+                    String[] teiseigoSuryoGoukeiSplit = screenrecords[j].TeiseigoSuryoGoukei.Split('.');
                     if (kubun == "PRINT")
                     {
-                        sw.Write(str3[0] + ",");
+                        sw.Write(teiseigoSuryoGoukeiSplit[0] + ",");
                     }
                     else
                     {
@@ -836,21 +829,19 @@ namespace TouitsuProg
                     sw.Write(screenrecords[j].Case + ",");
                     sw.Write(screenrecords[j].Tani + ",");
 
-                    str = screenrecords[j].Suryo;
-                    String[] str4 = str.Split('.');
+                    String[] suryoSplit = screenrecords[j].Suryo.Split('.');
                     if (kubun == "PRINT")
                     {
-                        sw.Write(str4[0] + ",");
+                        sw.Write(suryoSplit[0] + ",");
                     }
                     else
                     {
                         sw.Write(screenrecords[j].Suryo + ",");
                     }
-                    str = screenrecords[j].TeiseigoSuryo;
-                    String[] str5 = str.Split('.');
+                    String[] teiseigoSuryoSplit = screenrecords[j].TeiseigoSuryo.Split('.');
                     if (kubun == "PRINT")
                     {
-                        sw.Write(str5[0] + ",");
+                        sw.Write(teiseigoSuryoSplit[0] + ",");
                     }
                     else
                     {
@@ -859,11 +850,10 @@ namespace TouitsuProg
 
                     sw.Write(screenrecords[j].Hikiai + ",");
                     sw.Write(screenrecords[j].Kubun + ",");
-                    str = screenrecords[j].Gentanka;
-                    String[] str6 = str.Split('.');
+                    String[] gentankaSplit = screenrecords[j].Gentanka.Split('.');
                     if (kubun == "PRINT")
                     {
-                        sw.Write(str6[0] + ",");
+                        sw.Write(gentankaSplit[0] + ",");
                     }
                     else
                     {
@@ -878,45 +868,45 @@ namespace TouitsuProg
                     // order.
                     if (kubun == "PRINT")
                     {
-                        if (str2.Length == 2)
+                        if (suryoGoukeiSplit.Length == 2)
                         {
-                            sw.Write(str2[1]);
+                            sw.Write(suryoGoukeiSplit[1]);
                         }
                         else
                         {
                             sw.Write("");
                         }
                         sw.Write(',');
-                        if (str3.Length == 2)
+                        if (teiseigoSuryoGoukeiSplit.Length == 2)
                         {
-                            sw.Write(str3[1]);
+                            sw.Write(teiseigoSuryoGoukeiSplit[1]);
                         }
                         else
                         {
                             sw.Write("");
                         }
                         sw.Write(',');
-                        if (str4.Length == 2)
+                        if (suryoSplit.Length == 2)
                         {
-                            sw.Write(str4[1]);
+                            sw.Write(suryoSplit[1]);
                         }
                         else
                         {
                             sw.Write("");
                         }
                         sw.Write(',');
-                        if (str5.Length == 2)
+                        if (teiseigoSuryoSplit.Length == 2)
                         {
-                            sw.Write(str5[1]);
+                            sw.Write(teiseigoSuryoSplit[1]);
                         }
                         else
                         {
                             sw.Write("");
                         }
                         sw.Write(',');
-                        if (str6.Length == 2)
+                        if (gentankaSplit.Length == 2)
                         {
-                            sw.Write(str6[1]);
+                            sw.Write(gentankaSplit[1]);
                         }
                         else
                         {
