@@ -824,7 +824,7 @@ namespace TouitsuProg
                 comma = "";
                 
                 // With CHIKUSEKIDATAGYO fields the line holds CHIKUSEKIDATAGYO-1 commas. Unset
-                // fields are null and join as empty text, so a row of 60 fields with only field 8
+                // fields are null and join as empty text, so a row of 53 fields with only field 8
                 // set reads ",,,,,,,,X,,,...".
                 for (int j = 0; j < CHIKUSEKIDATAGYO; j++)
                 {
